@@ -228,12 +228,77 @@ namespace CIMConfigurationTool
             return intDSPropertyRowIndex;
         }
 
+        /// <summary>
+        /// Writes one class element, with a property element per row of the schema grid. In an
+        /// existing file the class element of the same name is replaced.
+        /// </summary>
         private void FillDataIntoSchemaNode(string strDocTypeValue, bool bFileExist, ref XmlDocument xmlDoc)
         {
+            XmlNode nodeSchemaRoot = null;
+
+            if (bFileExist)
+            {
+                nodeSchemaRoot = xmlDoc.DocumentElement;
+                foreach (XmlNode existedNodeClass in nodeSchemaRoot.SelectNodes(schemaclass))
+                {
+                    if (existedNodeClass.Attributes[schemaclass_classname] != null && existedNodeClass.Attributes[schemaclass_classname].Value == strDocTypeValue)
+                        nodeSchemaRoot.RemoveChild(existedNodeClass);
+                }
+            }
+            else
+            {
+                XmlDeclaration xmlDecl = xmlDoc.CreateXmlDeclaration("1.0", "utf-8", null);
+                xmlDoc.AppendChild(xmlDecl);
+                nodeSchemaRoot = xmlDoc.AppendChild(xmlDoc.CreateElement(schemaroot));
+            }
+
+            XmlElement elementClass = xmlDoc.CreateElement(schemaclass);
+            elementClass.SetAttribute(schemaclass_classname, strDocTypeValue);
+            elementClass.SetAttribute(schemaclasslabel, strDocTypeValue);
+            elementClass.SetAttribute(schemaclass_baseclassname, "Document");
+            // A new class is a clone of Document.
+            if (checkboxNewDSClass.Checked)
+                elementClass.SetAttribute(schemaclass_clonefrom, "Document");
+            elementClass.SetAttribute(schemaclassrootversionname, schemaclassrootversionvalue);
+            nodeSchemaRoot.AppendChild(elementClass);
+
+            foreach (DataGridViewRow rowSchemaProperty in datagridviewSchemaModification.Rows)
+            {
+                XmlElement elementProperty = xmlDoc.CreateElement(schemaprop);
+                elementProperty.SetAttribute(strAttributeName, System.Convert.ToString(rowSchemaProperty.Cells["columnDSPropName"].Value));
+                elementProperty.SetAttribute(schemaproplabel, System.Convert.ToString(rowSchemaProperty.Cells["columnLabel"].Value));
+                elementProperty.SetAttribute(strAttributeType, System.Convert.ToString(rowSchemaProperty.Cells["columnDSType"].Value));
+                // The Yes/No columns are written as -1 / 0, under their header text.
+                foreach (DataGridViewCell cellSchemaProperty in rowSchemaProperty.Cells)
+                {
+                    if (cellSchemaProperty.OwningColumn is DataGridViewRadioButtonColumn)
+                        elementProperty.SetAttribute(cellSchemaProperty.OwningColumn.HeaderText.Replace(" ", ""),
+                            "Yes".Equals(cellSchemaProperty.Value) ? schemaproptruevalue : schemapropfalsevalue);
+                }
+                elementClass.AppendChild(elementProperty);
+            }
         }
 
+        /// <summary>
+        /// Saves the schema file for the class being created or the class chosen. An existing file
+        /// is loaded and updated; otherwise a new one is built.
+        /// </summary>
         private void SaveSchemaXMLFile(string strFilePath)
         {
+            XmlDocument xmlDoc = new XmlDocument();
+            stringGlobalDocumentTypeValue = checkboxNewDSClass.Checked ? textboxNewDSClassName.Text.Trim() : comboboxDSCName.Text;
+
+            if (File.Exists(strFilePath))
+            {
+                xmlDoc.Load(strFilePath);
+                FillDataIntoSchemaNode(stringGlobalDocumentTypeValue, true, ref xmlDoc);
+                xmlDoc.Save(strFilePath);
+            }
+            else
+            {
+                FillDataIntoSchemaNode(stringGlobalDocumentTypeValue, false, ref xmlDoc);
+                xmlDoc.Save(strFilePath);
+            }
         }
 
         /// <summary>
@@ -268,7 +333,7 @@ namespace CIMConfigurationTool
                 }
                 XmlElement elementDocType;
                 elementDocType = xmlDoc.CreateElement(csvDocument);
-                XmlNode attAttriabuteName = xmlDoc.CreateNode(XmlNodeType.Attribute, strdoctype , "");
+                XmlNode attAttriabuteName = xmlDoc.CreateNode(XmlNodeType.Attribute, "docType", "");
                 attAttriabuteName.Value = strDocTypeValue;
                 elementDocType.Attributes.SetNamedItem(attAttriabuteName);
 
@@ -278,7 +343,7 @@ namespace CIMConfigurationTool
             else
             {
                 // Add ?xml version="1.0" encoding="UTF-8"? 
-                XmlDeclaration xmlDecl = xmlDoc.CreateXmlDeclaration(strXmlVersion, strXmlEncoding, null);
+                XmlDeclaration xmlDecl = xmlDoc.CreateXmlDeclaration("1.0", "utf-8", null);
                 // The declaration must be the first child, ahead of the root element.
                 xmlDoc.AppendChild(xmlDecl);                 
 
@@ -292,7 +357,7 @@ namespace CIMConfigurationTool
 
                 XmlElement docTypeElement;
                 docTypeElement = xmlDoc.CreateElement(csvDocument);
-                XmlNode attAttriabuteName = xmlDoc.CreateNode(XmlNodeType.Attribute, strdoctype, "");
+                XmlNode attAttriabuteName = xmlDoc.CreateNode(XmlNodeType.Attribute, "docType", "");
                 attAttriabuteName.Value = strDocTypeValue;
                 docTypeElement.Attributes.SetNamedItem(attAttriabuteName);
                 nodeDocType = nodeCSVTransRoot.AppendChild(docTypeElement);
@@ -413,7 +478,7 @@ namespace CIMConfigurationTool
                 // useCSVField.
                 if (bChecked)
                 {
-                    XmlNode attQuoteEntity = xmlDoc.CreateNode(XmlNodeType.Attribute, quoteEntity, "");
+                    XmlNode attQuoteEntity = xmlDoc.CreateNode(XmlNodeType.Attribute, "quoteEntity", "");
                     attQuoteEntity.Value = strAttributeUseCSVFieldTure;
                     nodeCSVCollection.Attributes.SetNamedItem(attQuoteEntity);
                 }
@@ -653,7 +718,7 @@ namespace CIMConfigurationTool
             }
             else
             {
-                XmlDeclaration xmlDecl = xmlDoc.CreateXmlDeclaration(strXmlVersion, strXmlEncoding, null);
+                XmlDeclaration xmlDecl = xmlDoc.CreateXmlDeclaration("1.0", "utf-8", null);
                 xmlDoc.AppendChild(xmlDecl);
 
                 XmlElement rootElement;

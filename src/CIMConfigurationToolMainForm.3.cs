@@ -246,6 +246,7 @@ namespace CIMConfigurationTool{
 		{
 			bool bReturn = false;
 			comboboxDSClassName.Items.Clear();
+			comboboxDSCName.Items.Clear();
 
 			XmlDocument doc = new XmlDocument( );
 			doc.Load(stringFileName);
@@ -306,6 +307,7 @@ namespace CIMConfigurationTool{
 				eachclassprops.arrayListPropertiesSystem = new ArrayList();
 				eachclassprops.arrayListMenus = new ArrayList();
 				comboboxDSClassName.Items.Add(nameofClassName);
+				comboboxDSCName.Items.Add(nameofClassName);
 
 				
 				// The class name is placed inside single quotes in the XPath. The leading "//"
@@ -746,9 +748,9 @@ namespace CIMConfigurationTool{
 
 					// A property is refused only when it is both read-only and a system property.
 					// A read-only property that is not a system property can still be mapped.
-					if(dataGridViewMap.Rows[docushareindex].Cells["columnDSPropertyReadOnly"].Value.ToString()==schemaproptruevalue) 
+					if(dataGridViewMap.Rows[docushareindex].Cells["columnDSPropertyReadOnly"].Value.ToString()==schemaproptrue) 
 					{	
-						if(dataGridViewMap.Rows[docushareindex].Cells["columnSystem"].Value.ToString()==schemaproptruevalue)
+						if(dataGridViewMap.Rows[docushareindex].Cells["columnSystem"].Value.ToString()==schemaproptrue)
 						{
 							MessageBox.Show("You can't map to a Docushare Read OnlyProperty!");
 							return;

@@ -672,15 +672,19 @@ namespace CIMConfigurationTool
 
                 for (int i = 0; i < stringSelectedUserAndGroup.Count; i++)
                 {
-                    // Cells are added in the grid's column order: name, reader, writer, three read
-                    // bits, two write bits, then an empty handle-variable text cell. The order
-                    // must match the designer columns, because it fixes which column each cell
-                    // falls under.
+                    // Cells are added in the grid's column order: name, searchable, reader, writer,
+                    // three read bits, two write bits, manager, then an empty handle-variable text
+                    // cell. The order must match the designer columns, because it fixes which
+                    // column each cell falls under.
                     System.Windows.Forms.DataGridViewRow thisDataGridViewRow = new System.Windows.Forms.DataGridViewRow();
 
                     System.Windows.Forms.DataGridViewCell cellUserAndGroup = new System.Windows.Forms.DataGridViewTextBoxCell();
                     cellUserAndGroup.Value = stringSelectedUserAndGroup[i].ToString();
                     thisDataGridViewRow.Cells.Add(cellUserAndGroup);
+
+                    System.Windows.Forms.DataGridViewCheckBoxCell cellSearchable = new System.Windows.Forms.DataGridViewCheckBoxCell();
+                    cellSearchable.Value = false;
+                    thisDataGridViewRow.Cells.Add(cellSearchable);
 
                     System.Windows.Forms.DataGridViewCheckBoxCell cellReader = new System.Windows.Forms.DataGridViewCheckBoxCell();
                     cellReader.Value = false;
@@ -705,6 +709,10 @@ namespace CIMConfigurationTool
                     System.Windows.Forms.DataGridViewCheckBoxCell cellWriteContent = new System.Windows.Forms.DataGridViewCheckBoxCell();
                     cellWriteContent.Value = false;
                     thisDataGridViewRow.Cells.Add(cellWriteContent);
+
+                    System.Windows.Forms.DataGridViewCheckBoxCell cellManager = new System.Windows.Forms.DataGridViewCheckBoxCell();
+                    cellManager.Value = false;
+                    thisDataGridViewRow.Cells.Add(cellManager);
 
                     System.Windows.Forms.DataGridViewCell cellIsHandleVariable = new System.Windows.Forms.DataGridViewTextBoxCell();
                     cellIsHandleVariable.Value = "";

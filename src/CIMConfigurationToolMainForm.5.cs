@@ -552,6 +552,25 @@ namespace CIMConfigurationTool {
             this.datagridviewSchemaModification.Rows.Add(dataRow);
         }
 
+        private bool checkSchemaCondition() {
+            string strClassName = checkboxNewDSClass.Checked ? textboxNewDSClassName.Text.Trim() : comboboxDSCName.Text;
+            if (strClassName == "") {
+                MessageBox.Show("You need select or create a DS Class before generate schema file!");
+                return false;
+            }
+
+            return true;
+        }
+
+        private void buttonGenerateSchema_Click(object sender, System.EventArgs e) {
+            if (!checkSchemaCondition())
+                return;
+
+            String strSchemaPath = PresentFileSaveAsDlg("New Schema", "Schema");
+            if (strSchemaPath != null)
+                SaveSchemaXMLFile(strSchemaPath);
+        }
+
         private void btnAbout_Click(object sender, System.EventArgs e) {
             AboutBox hAboutBox = new AboutBox();
             hAboutBox.ShowDialog(this);

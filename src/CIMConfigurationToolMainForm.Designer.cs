@@ -1168,6 +1168,7 @@ namespace CIMConfigurationTool
             this.buttonGenerateSchema.TabIndex = 20;
             this.buttonGenerateSchema.Text = "Generate Docushare Schema File";
             this.buttonGenerateSchema.UseVisualStyleBackColor = true;
+            this.buttonGenerateSchema.Click += new System.EventHandler(this.buttonGenerateSchema_Click);
             // 
             // groupboxSchemaModification
             // 

@@ -2,6 +2,7 @@
 
 
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml;
 
@@ -118,9 +119,9 @@ namespace CIMConfigurationTool
         readonly string schemamenu = "AdditionalMimeTypes";
         readonly string schemamenunameattribute = "File Name Extension";
         readonly string schemamenulabel = "AdditionalMimeTypesLable";
-        readonly string dspropertytype = "PropertyType";
+        readonly string dspropertytype = "9";
         readonly string schemamenunode = "AdditionalMimeTypes";
-        readonly string stringmenu = "MIMETypes";
+        readonly string stringmenu = "Menu";
         readonly string csvTransformationRoot = @"TransformationRoot";
         readonly string csvTransform = @"Transform";
         readonly string csvDocument = @"Document";
@@ -192,28 +193,24 @@ namespace CIMConfigurationTool
         readonly string is_propertyname = "name";
 
         /// <summary>
-        /// A leading "//" matches the path at any depth, not only from the document root. The last
-        /// step selects only the item whose name attribute is exactly 'Class'.
+        /// A leading "//" matches the path at any depth, not only from the document root. It
+        /// selects the class elements of the pages in the quick search UI file.
         /// </summary>
-        readonly string strXPathClass = @"//" + "TransformationRoot/" + "Document/" + "DSProperty/" + "PropertyToACLTemplate/"
-                            + "prop/" + "item[@name='Class']";
+        readonly string strXPathClass = @"//" + "pages/" + "page/" + "classes/" + "class";
         /// <summary>
-        /// This is the same path as strXPathClass, but it selects the item named 'DSDocument'.
+        /// This selects the Document elements of the transformation file.
         /// </summary>
-        readonly string strXPathDocument = @"//" + "TransformationRoot/" + "Document/" + "DSProperty/" + "PropertyToACLTemplate/"
-                            + "prop/" + "item[@name='DSDocument']";
+        readonly string strXPathDocument = @"//" + "TransformationRoot/" + "Transform/" + "Document";
         /// <summary>
-        /// This selects the groups element under ACLTemplate. strXPathACLGroups is this same path
-        /// with "/group" added, so the two must be edited together.
+        /// This selects the ACLTemplate element of the transformation file. strXPathACLGroups is
+        /// this same path with "/groups" added, so the two must be edited together.
         /// </summary>
-        readonly string strXPathACLTemplate = @"//" + "TransformationRoot/" + "Document/" + "DSProperty/" + "PropertyToACLTemplate/"
-                            + "ACLTemplate" + "/" + "groups";
+        readonly string strXPathACLTemplate = @"//" + "TransformationRoot/" + "ACLTemplate";
         /// <summary>
-        /// This selects every group child of the groups element that strXPathACLTemplate selects,
-        /// so it can return several nodes or none.
+        /// This selects every groups child of the element that strXPathACLTemplate selects, so it
+        /// can return several nodes or none.
         /// </summary>
-        readonly string strXPathACLGroups = @"//" + "TransformationRoot/" + "Document/" + "DSProperty/" + "PropertyToACLTemplate/"
-                            + "ACLTemplate" + "/" + "groups" + "/" + "group";
+        readonly string strXPathACLGroups = @"//" + "TransformationRoot/" + "ACLTemplate" + "/" + "groups";
 
         readonly string strXmlVersion = @"<?xml version=""1.0"" encoding=""utf-8""?>";
         /// <summary>
@@ -388,6 +385,177 @@ namespace CIMConfigurationTool
 
 
 
+
+        public CIMConfigurationToolMainForm()
+        {
+            InitializeComponent();
+
+            strReservedFileName = "FileName";
+            strReservedComments = "Reserved";
+            strDefaultComments = "Not Mapped";
+            strMappedComments = "Mapped";
+            splitter = new char[] { ',' };
+            strStar = "*";
+            strSpace = " ";
+            strTrueValueString = "true";
+            strUnderScore = "_";
+            strToolName = this.ProductName;
+            strUserNameInReg = System.Environment.UserName;
+            strCDT = "Add Document Title Field";
+            strEDT = "Edit Document Title Field";
+            strCCH = "Add Collection Level";
+            strECH = "Edit Collection Level";
+
+            // A schema_prop type attribute holds the server's type code; the name at the same
+            // index is the type shown in the grids.
+            strarrayDSPropertyType = new string[] { "Boolean", "Date", "Email", "Float", "Integer", "Menu", "String", "Text", "URL", "BigDecimal", "Long" };
+            intarrayDSPropertyType = new int[] { 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14 };
+
+            arrayListDSDocumentAndCloneClassProperties = new ArrayList();
+            arrayColHirachiesNodeName = new ArrayList();
+            arrayColHirachiesNodeACL = new ArrayList();
+
+            // The check-all header cells keep the designer's header texts.
+            dgvColumnHeaderUseInSearchPage = new DGVColumnHeader();
+            dgvColumnHeaderUseInSearchPage.Value = columnUseInSearchPage.HeaderText;
+            columnUseInSearchPage.HeaderCell = dgvColumnHeaderUseInSearchPage;
+            dgvColumnHeaderUseInSXSView = new DGVColumnHeader();
+            dgvColumnHeaderUseInSXSView.Value = columnUseInSBSView.HeaderText;
+            columnUseInSBSView.HeaderCell = dgvColumnHeaderUseInSXSView;
+            dgvColumnHeaderUseInSXSEdit = new DGVColumnHeader();
+            dgvColumnHeaderUseInSXSEdit.Value = columnUseInSBSEdit.HeaderText;
+            columnUseInSBSEdit.HeaderCell = dgvColumnHeaderUseInSXSEdit;
+
+            SetRelatedUIControlState(bCSVFileOpened, bSchemaFileOpened, bUserGroupFileOpened);
+        }
+
+        /// <summary>
+        /// Enables a button only while what its handler indexes without a message of its own is
+        /// there. Buttons whose handler shows its own message stay enabled.
+        /// </summary>
+        private void SetRelatedUIControlState(bool bCSVOpened, bool bSchemaOpened, bool bUserGroupOpened)
+        {
+            bool bPropertyRowSelected = bSchemaOpened && dataGridViewMap.SelectedCells.Count > 0;
+            buttonLeftToRight.Enabled = bCSVOpened && datagridviewCSVField.SelectedRows.Count > 0 && bPropertyRowSelected;
+            buttonClearRight.Enabled = bPropertyRowSelected;
+
+            bool bTitleRowSelected = datagridviewDocumentTitle.SelectedRows.Count > 0;
+            btnDTEdit.Enabled = bTitleRowSelected;
+            btnDTRemove.Enabled = bTitleRowSelected;
+
+            TreeNode nodeSelected = treeviewCollectionHirachies.SelectedNode;
+            bool bLevelSelected = nodeSelected != null && nodeSelected.Level > 0;
+            buttonColHirachyEdit.Enabled = bLevelSelected;
+            buttonColHirachyRemove.Enabled = bLevelSelected;
+
+            buttonACLRemove.Enabled = dataGridViewACLPlaceHolderList.SelectedRows.Count > 0;
+        }
+
+        private bool IsThreeBitMode()
+        {
+            return radiobtnThreeBit.Checked;
+        }
+
+        /// <summary>
+        /// Every node of the tree, root first, depth first.
+        /// </summary>
+        private List<TreeNode> FlattenDepth(TreeView treeView)
+        {
+            List<TreeNode> listNodes = new List<TreeNode>();
+            Stack<TreeNode> stackNodes = new Stack<TreeNode>();
+            for (int i = treeView.Nodes.Count - 1; i >= 0; i--)
+                stackNodes.Push(treeView.Nodes[i]);
+            while (stackNodes.Count > 0)
+            {
+                TreeNode node = stackNodes.Pop();
+                listNodes.Add(node);
+                for (int i = node.Nodes.Count - 1; i >= 0; i--)
+                    stackNodes.Push(node.Nodes[i]);
+            }
+            return listNodes;
+        }
+
+        private void AssignDocumentTitlePatternTextBoxData()
+        {
+            List<string> listTitleFields = new List<string>();
+            foreach (DataGridViewRow rowTitle in datagridviewDocumentTitle.Rows)
+                listTitleFields.Add(rowTitle.Cells["columnIndexFieldDT"].Value.ToString());
+            textboxDocumentTitle.Text = string.Join(strUnderScore, listTitleFields.ToArray());
+        }
+
+        /// <summary>
+        /// Lists the members of the selected permission group with their permissions, in the
+        /// grid's column order.
+        /// </summary>
+        private void ReListUGDataGridViewContent()
+        {
+            dataGridViewUGMemberPermissions.Rows.Clear();
+            if (dataGridViewACLPlaceHolderList.SelectedRows.Count != 1)
+                return;
+            int iSelectedIndex = dataGridViewACLPlaceHolderList.SelectedRows[0].Index;
+            // A new group's row is in the grid a moment before its entry is in the list.
+            if (iSelectedIndex >= Program.arrayListACLPlaceHolder.Count)
+                return;
+
+            Program.EachACLPlaceHolderStructure ACLPlaceHolderItem = (Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[iSelectedIndex];
+            for (int i = 0; i < ACLPlaceHolderItem.arrayListACLElementName.Count; i++)
+            {
+                dataGridViewUGMemberPermissions.Rows.Add(ACLPlaceHolderItem.arrayListACLElementName[i],
+                    ACLPlaceHolderItem.arrayListACLElementSearchable[i],
+                    ACLPlaceHolderItem.arrayListACLElementRead[i],
+                    ACLPlaceHolderItem.arrayListACLElementWrite[i],
+                    ACLPlaceHolderItem.arrayListACLElementReadProperties[i],
+                    ACLPlaceHolderItem.arrayListACLElementReadContent[i],
+                    ACLPlaceHolderItem.arrayListACLElementReadHistory[i],
+                    ACLPlaceHolderItem.arrayListACLElementWriteProperties[i],
+                    ACLPlaceHolderItem.arrayListACLElementWriteContent[i],
+                    ACLPlaceHolderItem.arrayListACLElementManage[i],
+                    ACLPlaceHolderItem.arrayListACLElementUserOrGroupHandle[i]);
+            }
+            dataGridViewUGMemberPermissions.ClearSelection();
+        }
+
+        /// <summary>
+        /// Turns a schema type code into its type name; an unknown code is returned as it is.
+        /// </summary>
+        private string GetDSProptyTypeDefinitionString(string stringTypeCode)
+        {
+            int iTypeCode;
+            if (int.TryParse(stringTypeCode, out iTypeCode))
+            {
+                int iIndex = System.Array.IndexOf(intarrayDSPropertyType, iTypeCode);
+                if (iIndex >= 0)
+                    return strarrayDSPropertyType[iIndex];
+            }
+            return stringTypeCode;
+        }
+
+        /// <summary>
+        /// Asks where to save an XML file; returns the path, or null when cancelled.
+        /// </summary>
+        private string PresentFileSaveAsDlg(string strDefaultFileName, string strFileKind)
+        {
+            SaveFileDialog savefiledialog = new SaveFileDialog();
+            savefiledialog.Filter = "XML files (*.xml)|*.xml|All files (*.*)|*.*";
+            savefiledialog.InitialDirectory = Directory.GetCurrentDirectory();
+            savefiledialog.Title = "Save As " + strFileKind + " File";
+            savefiledialog.FileName = strDefaultFileName;
+            savefiledialog.DefaultExt = "xml";
+
+            if (savefiledialog.ShowDialog() == DialogResult.OK)
+                return savefiledialog.FileName;
+            return null;
+        }
+
+        private bool CheckIfUserOrGroupAlreadyExistingInDGV(ArrayList arrayListUserOrGroupNames)
+        {
+            foreach (DataGridViewRow rowMember in dataGridViewUGMemberPermissions.Rows)
+            {
+                if (arrayListUserOrGroupNames.Contains(rowMember.Cells["columnPrincipal"].Value))
+                    return true;
+            }
+            return false;
+        }
 
         /// <summary>
         /// Disposes the designer component container along with the form.

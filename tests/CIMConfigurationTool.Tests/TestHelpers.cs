@@ -1,0 +1,191 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace CIMConfigurationTool.Tests
+{
+    /// <summary>
+    /// Reaches the form's private members the way its own event wiring does.
+    /// </summary>
+    static class Reach
+    {
+        const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        public static T Get<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, All).GetValue(target);
+        }
+
+        public static object Call(object target, string name, params object[] args)
+        {
+            try
+            {
+                return target.GetType().GetMethod(name, All).Invoke(target, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        /// <summary>Runs an event handler as the control would.</summary>
+        public static void Click(object target, string handler)
+        {
+            Call(target, handler, null, EventArgs.Empty);
+        }
+    }
+
+    /// <summary>
+    /// Answers the modal dialogs that a handler opens, in order, while the handler runs. Message
+    /// boxes are recorded and closed.
+    /// </summary>
+    sealed class Dialogs : IDisposable
+    {
+        readonly Timer timer = new Timer();
+        readonly Queue<Func<Form, bool>> answers;
+        readonly HashSet<Form> answered = new HashSet<Form>();
+        public readonly List<string> Messages = new List<string>();
+        public readonly List<string> Unanswered = new List<string>();
+        int ticksWaiting;
+
+        public Dialogs(params Func<Form, bool>[] answers)
+        {
+            this.answers = new Queue<Func<Form, bool>>(answers);
+            timer.Interval = 50;
+            timer.Tick += Tick;
+            timer.Start();
+        }
+
+        void Tick(object sender, EventArgs e)
+        {
+            foreach (Form form in new List<Form>(OpenForms()))
+            {
+                if (!form.Visible || answered.Contains(form) || !form.Modal)
+                    continue;
+                FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (text != null)
+                {
+                    answered.Add(form);
+                    Messages.Add((string)text.GetValue(form));
+                    form.DialogResult = DialogResult.OK;
+                }
+                else if (answers.Count > 0 && answers.Peek()(form))
+                {
+                    answered.Add(form);
+                    answers.Dequeue();
+                    ticksWaiting = 0;
+                }
+                else if (++ticksWaiting > 100)
+                {
+                    answered.Add(form);
+                    Unanswered.Add(form.GetType().Name);
+                    form.DialogResult = DialogResult.Cancel;
+                }
+            }
+        }
+
+        static IEnumerable<Form> OpenForms()
+        {
+            foreach (Form form in Application.OpenForms)
+                yield return form;
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            timer.Dispose();
+            Assert.Empty(Unanswered);
+        }
+
+        /// <summary>An answer for a form of type T: act on it, then close it with the result.</summary>
+        public static Func<Form, bool> Form<T>(Action<T> act, DialogResult result = DialogResult.OK) where T : Form
+        {
+            return form =>
+            {
+                if (!(form is T))
+                    return false;
+                act((T)form);
+                form.DialogResult = result;
+                return true;
+            };
+        }
+
+        /// <summary>An answer for an open or save file dialog: the given path, then its OK button.</summary>
+        public static Func<Form, bool> File(string path)
+        {
+            return form =>
+            {
+                FileDialog owner = null;
+                foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+                    if (typeof(FileDialog).IsAssignableFrom(field.FieldType))
+                        owner = (FileDialog)field.GetValue(form);
+                if (owner == null)
+                    return false;
+                BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(owner)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(owner)).PerformClick();
+                return true;
+            };
+        }
+    }
+
+    /// <summary>
+    /// A shown main form with the program's shared lists emptied, as at the program's start.
+    /// </summary>
+    public abstract class FormTest : IDisposable
+    {
+        protected readonly CIMConfigurationToolMainForm form;
+        protected readonly string dir;
+
+        protected FormTest()
+        {
+            Program.arrayListACL.Clear();
+            Program.arrayListACLPlaceHolder.Clear();
+            Program.arrayListgIndexFieldName.Clear();
+            Program.arrayStringUsersList.Clear();
+            Program.arrayStringGroupsList.Clear();
+            Program.arrayStringUsersHandle.Clear();
+            Program.arrayStringGroupsHandle.Clear();
+            dir = Path.Combine(Path.GetTempPath(), "cimtest-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            form = new CIMConfigurationToolMainForm();
+            form.Show();
+            Application.DoEvents();
+        }
+
+        protected T Get<T>(string name)
+        {
+            return Reach.Get<T>(form, name);
+        }
+
+        protected string WriteFile(string name, string content)
+        {
+            string path = Path.Combine(dir, name);
+            System.IO.File.WriteAllText(path, content);
+            return path;
+        }
+
+        /// <summary>Runs a handler while the dialogs it opens are answered; returns its messages.</summary>
+        protected List<string> Run(string handler, params Func<Form, bool>[] answers)
+        {
+            using (Dialogs dialogs = new Dialogs(answers))
+            {
+                Reach.Click(form, handler);
+                Application.DoEvents();
+                return dialogs.Messages;
+            }
+        }
+
+        public void Dispose()
+        {
+            form.Close();
+            form.Dispose();
+            Directory.Delete(dir, true);
+        }
+    }
+}
