@@ -122,8 +122,7 @@ namespace CIMConfigurationTool.Tests
             {
                 FileDialog owner = null;
                 foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
-                    if (typeof(FileDialog).IsAssignableFrom(field.FieldType))
-                        owner = (FileDialog)field.GetValue(form);
+                    owner = owner ?? field.GetValue(form) as FileDialog;
                 if (owner == null)
                     return false;
                 BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
