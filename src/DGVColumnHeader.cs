@@ -4,13 +4,14 @@ using System.Windows.Forms;
 namespace CIMConfigurationTool
 {
     /// <summary>
-    /// A column header cell that draws a check box beside its text. A click on the header
+    /// A column header cell that draws a check box under its text. A click on the header
     /// toggles CheckAll before the grid raises ColumnHeaderMouseClick, whose handler copies the
     /// state into the column's cells.
     /// </summary>
     public class DGVColumnHeader : DataGridViewColumnHeaderCell
     {
         private bool checkAllValue = false;
+        private DataGridView gridOwner;
 
         public bool CheckAll
         {
@@ -34,10 +35,25 @@ namespace CIMConfigurationTool
             ControlPaint.DrawCheckBox(graphics, rectBox, checkAllValue ? ButtonState.Checked : ButtonState.Normal);
         }
 
-        protected override void OnMouseClick(DataGridViewCellMouseEventArgs e)
+        /// <summary>
+        /// The grid raises ColumnHeaderMouseClick after its MouseDown, so the toggle is made on
+        /// the grid's MouseDown over this header.
+        /// </summary>
+        protected override void OnDataGridViewChanged()
         {
-            CheckAll = !checkAllValue;
-            base.OnMouseClick(e);
+            if (gridOwner != null)
+                gridOwner.MouseDown -= DataGridView_MouseDown;
+            gridOwner = this.DataGridView;
+            if (gridOwner != null)
+                gridOwner.MouseDown += DataGridView_MouseDown;
+            base.OnDataGridViewChanged();
+        }
+
+        private void DataGridView_MouseDown(object sender, MouseEventArgs e)
+        {
+            DataGridView.HitTestInfo hitTestInfo = gridOwner.HitTest(e.X, e.Y);
+            if (e.Button == MouseButtons.Left && hitTestInfo.Type == DataGridViewHitTestType.ColumnHeader && hitTestInfo.ColumnIndex == this.ColumnIndex)
+                CheckAll = !checkAllValue;
         }
     }
 }

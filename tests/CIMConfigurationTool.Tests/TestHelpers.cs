@@ -141,6 +141,15 @@ namespace CIMConfigurationTool.Tests
         protected readonly CIMConfigurationToolMainForm form;
         protected readonly string dir;
 
+        static FormTest()
+        {
+            // The program reads its built-in data files from the executable's folder; under the
+            // test runner that is the test host's folder, so the files are put beside it.
+            string hostDir = Path.GetDirectoryName(Application.ExecutablePath);
+            foreach (string name in new[] { "BuiltInDSSystemProps.xml", "BuiltInUsersAndGroups.xml" })
+                System.IO.File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), Path.Combine(hostDir, name), true);
+        }
+
         protected FormTest()
         {
             Program.arrayListACL.Clear();
