@@ -5,7 +5,8 @@ using Xunit;
 
 namespace CIMConfigurationTool.Tests
 {
-    public class SchemaMappingTests : FormTest
+    /// <summary>A form with a CSV file and a schema export opened through its own handlers.</summary>
+    public abstract class SchemaFormTest : FormTest
     {
         public const string Schema = @"<export><schema_root>
   <schema_class classname='Document' baseclassname='Document'>
@@ -54,7 +55,10 @@ namespace CIMConfigurationTool.Tests
             Select(Map, Row(property));
             Assert.Empty(Run("buttonLeftToRight_Click"));
         }
+    }
 
+    public class SchemaMappingTests : SchemaFormTest
+    {
         [Fact]
         public void OpenSchemaListsDocumentClassesAndVisibleProperties()
         {
