@@ -143,6 +143,10 @@ namespace CIMConfigurationTool {
             SetRelatedUIControlState(bCSVFileOpened, bSchemaFileOpened, bUserGroupFileOpened);
         }
 
+        private void datagridviewDocumentTitle_SelectionChanged(object sender, System.EventArgs e) {
+            SetRelatedUIControlState(bCSVFileOpened, bSchemaFileOpened, bUserGroupFileOpened);
+        }
+
         private void btnDTEdit_Click(object sender, System.EventArgs e) {
             int iIndex = datagridviewDocumentTitle.SelectedRows[0].Index;
             if (iIndex < 0 || iIndex > datagridviewDocumentTitle.Rows.Count - 1) return;
@@ -214,7 +218,7 @@ namespace CIMConfigurationTool {
 
             // The root (level 0) is never removed; only hierarchy levels under it are.
             if (iLevel > 0) {
-                treeviewCollectionHirachies.Nodes.Remove(treeviewCollectionHirachies.SelectedNode);
+                treeviewCollectionHirachies.SelectedNode.Remove();
                 treeviewCollectionHirachies.ExpandAll();
 
                 // Removing a node also drops its whole subtree. The name and ACL lists hold one
@@ -439,6 +443,7 @@ namespace CIMConfigurationTool {
 
         private void dataGridViewACLPlaceHolderList_SelectionChanged(object sender, System.EventArgs e) {
             ReListUGDataGridViewContent();
+            SetRelatedUIControlState(bCSVFileOpened, bSchemaFileOpened, bUserGroupFileOpened);
         }
 
         /// <summary>

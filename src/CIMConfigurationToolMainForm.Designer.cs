@@ -1130,6 +1130,7 @@ namespace CIMConfigurationTool
             this.datagridviewDocumentTitle.Size = new System.Drawing.Size(148, 142);
             this.datagridviewDocumentTitle.TabIndex = 4;
             this.datagridviewDocumentTitle.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.datagridviewDocumentTitle_CellContentDoubleClick);
+            this.datagridviewDocumentTitle.SelectionChanged += new System.EventHandler(this.datagridviewDocumentTitle_SelectionChanged);
             // 
             // columnIndexFieldDT
             // 

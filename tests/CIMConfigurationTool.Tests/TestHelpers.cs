@@ -47,15 +47,15 @@ namespace CIMConfigurationTool.Tests
     sealed class Dialogs : IDisposable
     {
         readonly Timer timer = new Timer();
-        readonly Queue<Func<Form, bool>> answers;
+        readonly Queue<Answer> answers;
         readonly HashSet<Form> answered = new HashSet<Form>();
         public readonly List<string> Messages = new List<string>();
         public readonly List<string> Unanswered = new List<string>();
         int ticksWaiting;
 
-        public Dialogs(params Func<Form, bool>[] answers)
+        public Dialogs(params Answer[] answers)
         {
-            this.answers = new Queue<Func<Form, bool>>(answers);
+            this.answers = new Queue<Answer>(answers);
             timer.Interval = 50;
             timer.Tick += Tick;
             timer.Start();
@@ -74,11 +74,14 @@ namespace CIMConfigurationTool.Tests
                     Messages.Add((string)text.GetValue(form));
                     form.DialogResult = DialogResult.OK;
                 }
-                else if (answers.Count > 0 && answers.Peek()(form))
+                else if (answers.Count > 0 && answers.Peek().Matches(form))
                 {
+                    // Acted on outside the tick, as an answer may open a dialog of its own and
+                    // Mono fires no timer inside its own tick.
                     answered.Add(form);
-                    answers.Dequeue();
                     ticksWaiting = 0;
+                    Answer answer = answers.Dequeue();
+                    form.BeginInvoke((MethodInvoker)(() => answer.Act(form)));
                 }
                 else if (++ticksWaiting > 100)
                 {
@@ -103,33 +106,45 @@ namespace CIMConfigurationTool.Tests
         }
 
         /// <summary>An answer for a form of type T: act on it, then close it with the result.</summary>
-        public static Func<Form, bool> Form<T>(Action<T> act, DialogResult result = DialogResult.OK) where T : Form
+        public static Answer Form<T>(Action<T> act, DialogResult result = DialogResult.OK) where T : Form
         {
-            return form =>
+            return new Answer(form => form is T, form =>
             {
-                if (!(form is T))
-                    return false;
                 act((T)form);
                 form.DialogResult = result;
-                return true;
-            };
+            });
         }
 
         /// <summary>An answer for an open or save file dialog: the given path, then its OK button.</summary>
-        public static Func<Form, bool> File(string path)
+        public static Answer File(string path)
         {
-            return form =>
+            return new Answer(form => Owner(form) != null, form =>
             {
-                FileDialog owner = null;
-                foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
-                    owner = owner ?? field.GetValue(form) as FileDialog;
-                if (owner == null)
-                    return false;
                 BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(owner)).Text = path;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(owner)).PerformClick();
-                return true;
-            };
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(Owner(form))).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(Owner(form))).PerformClick();
+            });
+        }
+
+        // Mono shows a file dialog in a form that holds the dialog object.
+        static FileDialog Owner(Form form)
+        {
+            FileDialog owner = null;
+            foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+                owner = owner ?? field.GetValue(form) as FileDialog;
+            return owner;
+        }
+    }
+
+    public sealed class Answer
+    {
+        public readonly Func<Form, bool> Matches;
+        public readonly Action<Form> Act;
+
+        public Answer(Func<Form, bool> matches, Action<Form> act)
+        {
+            Matches = matches;
+            Act = act;
         }
     }
 
@@ -179,7 +194,7 @@ namespace CIMConfigurationTool.Tests
         }
 
         /// <summary>Runs a handler while the dialogs it opens are answered; returns its messages.</summary>
-        protected List<string> Run(string handler, params Func<Form, bool>[] answers)
+        protected List<string> Run(string handler, params Answer[] answers)
         {
             using (Dialogs dialogs = new Dialogs(answers))
             {
