@@ -500,7 +500,9 @@ namespace CIMConfigurationTool
             Program.EachACLPlaceHolderStructure ACLPlaceHolderItem = (Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[iSelectedIndex];
             for (int i = 0; i < ACLPlaceHolderItem.arrayListACLElementName.Count; i++)
             {
-                dataGridViewUGMemberPermissions.Rows.Add(ACLPlaceHolderItem.arrayListACLElementName[i],
+                // The cells are filled before the row is added, so no CellValueChanged is raised.
+                DataGridViewRow rowMember = new DataGridViewRow();
+                rowMember.CreateCells(dataGridViewUGMemberPermissions, ACLPlaceHolderItem.arrayListACLElementName[i],
                     ACLPlaceHolderItem.arrayListACLElementSearchable[i],
                     ACLPlaceHolderItem.arrayListACLElementRead[i],
                     ACLPlaceHolderItem.arrayListACLElementWrite[i],
@@ -511,6 +513,7 @@ namespace CIMConfigurationTool
                     ACLPlaceHolderItem.arrayListACLElementWriteContent[i],
                     ACLPlaceHolderItem.arrayListACLElementManage[i],
                     ACLPlaceHolderItem.arrayListACLElementUserOrGroupHandle[i]);
+                dataGridViewUGMemberPermissions.Rows.Add(rowMember);
             }
             dataGridViewUGMemberPermissions.ClearSelection();
         }
