@@ -25,35 +25,10 @@ namespace CIMConfigurationTool.Tests
   <schema_class classname='Folder' baseclassname='Collection' />
 </schema_root></export>";
 
-        protected DataGridView Map { get { return Get<DataGridView>("dataGridViewMap"); } }
-        protected DataGridView Csv { get { return Get<DataGridView>("datagridviewCSVField"); } }
-
         protected void OpenCsvAndSchema()
         {
             Assert.Empty(Run("buttonCSVFile_Click", Dialogs.File(WriteFile("in.csv", "FileName,Writer,Area"))));
             Assert.Empty(Run("buttonDSSchema_Click", Dialogs.File(WriteFile("schema.xml", Schema))));
-        }
-
-        protected int Row(string property)
-        {
-            foreach (DataGridViewRow row in Map.Rows)
-                if (property.Equals(row.Cells["columnPropertyName"].Value))
-                    return row.Index;
-            return -1;
-        }
-
-        protected void Select(DataGridView grid, int row)
-        {
-            grid.ClearSelection();
-            grid.CurrentCell = grid.Rows[row].Cells[0];
-            grid.Rows[row].Selected = true;
-        }
-
-        protected void MapField(int csvRow, string property)
-        {
-            Select(Csv, csvRow);
-            Select(Map, Row(property));
-            Assert.Empty(Run("buttonLeftToRight_Click"));
         }
     }
 

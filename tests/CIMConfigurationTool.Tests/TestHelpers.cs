@@ -72,7 +72,9 @@ namespace CIMConfigurationTool.Tests
                 {
                     answered.Add(form);
                     Messages.Add((string)text.GetValue(form));
-                    form.DialogResult = DialogResult.OK;
+                    // The first button: OK, or Yes where the box asks.
+                    Button[] buttons = (Button[])form.GetType().GetField("buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    buttons[0].PerformClick();
                 }
                 else if (answers.Count > 0 && answers.Peek().Matches(form))
                 {
@@ -181,6 +183,30 @@ namespace CIMConfigurationTool.Tests
             Application.DoEvents();
         }
 
+        protected DataGridView Map { get { return Get<DataGridView>("dataGridViewMap"); } }
+        protected DataGridView Csv { get { return Get<DataGridView>("datagridviewCSVField"); } }
+
+        protected int Row(string property)
+        {
+            foreach (DataGridViewRow row in Map.Rows)
+                if (property.Equals(row.Cells["columnPropertyName"].Value))
+                    return row.Index;
+            return -1;
+        }
+
+        protected void Select(DataGridView grid, int row)
+        {
+            grid.ClearSelection();
+            grid.CurrentCell = grid.Rows[row].Cells[0];
+            grid.Rows[row].Selected = true;
+        }
+
+        protected void MapField(int csvRow, string property)
+        {
+            Select(Csv, csvRow);
+            Select(Map, Row(property));
+            Assert.Empty(Run("buttonLeftToRight_Click"));
+        }
         protected T Get<T>(string name)
         {
             return Reach.Get<T>(form, name);
