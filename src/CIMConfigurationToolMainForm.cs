@@ -426,6 +426,7 @@ namespace CIMConfigurationTool
             dgvColumnHeaderUseInSXSEdit.Value = columnUseInSBSEdit.HeaderText;
             columnUseInSBSEdit.HeaderCell = dgvColumnHeaderUseInSXSEdit;
 
+            simulateChkBoxNewDSClassAction();
             SetRelatedUIControlState(bCSVFileOpened, bSchemaFileOpened, bUserGroupFileOpened);
         }
 
