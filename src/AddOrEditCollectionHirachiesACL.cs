@@ -6,14 +6,17 @@ using System.Windows.Forms;
 namespace CIMConfigurationTool
 {
     /// <summary>
-    /// Assigns a permission group (ACL place holder) to each collection level. The dialog works on
-    /// copies of the lists; GetNameList and GetACLList give them back after OK.
+    /// Assigns a permission group (ACL place holder) to each collection level: the combo box
+    /// under the list sets the selected level's. The dialog works on copies of the lists;
+    /// GetNameList and GetACLList give them back after OK.
     /// </summary>
     public partial class AddOrEditCollectionHirachiesACL : Form
     {
         private DataGridView dataGridViewLevelACL;
         private DataGridViewTextBoxColumn columnLevelName;
-        private DataGridViewComboBoxColumn columnLevelACL;
+        private DataGridViewTextBoxColumn columnLevelACL;
+        private Label labelLevelACL;
+        private ComboBox comboBoxLevelACL;
         private Button buttonOK;
         private Button buttonCancel;
         private ArrayList arrayListNames;
@@ -27,23 +30,25 @@ namespace CIMConfigurationTool
             arrayListACLs = new ArrayList(arrayColHirachiesNodeACL);
 
             // The choices, in order: the inherit entry, every existing group, then the add-new entry.
-            columnLevelACL.Items.Add(Program.strInherits);
+            comboBoxLevelACL.Items.Add(Program.strInherits);
             foreach (string strACLName in Program.arrayListACL)
-                columnLevelACL.Items.Add(strACLName);
-            columnLevelACL.Items.Add(Program.strAddNewACL);
+                comboBoxLevelACL.Items.Add(strACLName);
+            comboBoxLevelACL.Items.Add(Program.strAddNewACL);
 
             for (int i = 0; i < arrayListNames.Count; i++)
             {
                 dataGridViewLevelACL.Rows.Add(arrayListNames[i], arrayListACLs[i]);
             }
-            dataGridViewLevelACL.ClearSelection();
+            dataGridViewLevelACL_SelectionChanged(this, EventArgs.Empty);
         }
 
         private void InitializeComponent()
         {
             this.dataGridViewLevelACL = new DataGridView();
             this.columnLevelName = new DataGridViewTextBoxColumn();
-            this.columnLevelACL = new DataGridViewComboBoxColumn();
+            this.columnLevelACL = new DataGridViewTextBoxColumn();
+            this.labelLevelACL = new Label();
+            this.comboBoxLevelACL = new ComboBox();
             this.buttonOK = new Button();
             this.buttonCancel = new Button();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewLevelACL)).BeginInit();
@@ -57,11 +62,13 @@ namespace CIMConfigurationTool
             this.columnLevelName,
             this.columnLevelACL});
             this.dataGridViewLevelACL.Location = new System.Drawing.Point(12, 12);
+            this.dataGridViewLevelACL.MultiSelect = false;
             this.dataGridViewLevelACL.Name = "dataGridViewLevelACL";
+            this.dataGridViewLevelACL.ReadOnly = true;
             this.dataGridViewLevelACL.RowHeadersVisible = false;
-            this.dataGridViewLevelACL.Size = new System.Drawing.Size(330, 220);
-            this.dataGridViewLevelACL.CurrentCellDirtyStateChanged += new EventHandler(this.dataGridViewLevelACL_CurrentCellDirtyStateChanged);
-            this.dataGridViewLevelACL.CellValueChanged += new DataGridViewCellEventHandler(this.dataGridViewLevelACL_CellValueChanged);
+            this.dataGridViewLevelACL.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.dataGridViewLevelACL.Size = new System.Drawing.Size(330, 190);
+            this.dataGridViewLevelACL.SelectionChanged += new EventHandler(this.dataGridViewLevelACL_SelectionChanged);
             // 
             // columnLevelName
             // 
@@ -76,6 +83,21 @@ namespace CIMConfigurationTool
             this.columnLevelACL.Name = "columnLevelACL";
             this.columnLevelACL.Width = 160;
             // 
+            // labelLevelACL
+            // 
+            this.labelLevelACL.AutoSize = true;
+            this.labelLevelACL.Location = new System.Drawing.Point(12, 215);
+            this.labelLevelACL.Name = "labelLevelACL";
+            this.labelLevelACL.Text = "ACL Place Holder:";
+            // 
+            // comboBoxLevelACL
+            // 
+            this.comboBoxLevelACL.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.comboBoxLevelACL.Location = new System.Drawing.Point(130, 212);
+            this.comboBoxLevelACL.Name = "comboBoxLevelACL";
+            this.comboBoxLevelACL.Size = new System.Drawing.Size(212, 21);
+            this.comboBoxLevelACL.SelectedIndexChanged += new EventHandler(this.comboBoxLevelACL_SelectedIndexChanged);
+            // 
             // buttonOK
             // 
             this.buttonOK.DialogResult = DialogResult.OK;
@@ -83,7 +105,6 @@ namespace CIMConfigurationTool
             this.buttonOK.Name = "buttonOK";
             this.buttonOK.Size = new System.Drawing.Size(75, 26);
             this.buttonOK.Text = "OK";
-            this.buttonOK.Click += new EventHandler(this.buttonOK_Click);
             // 
             // buttonCancel
             // 
@@ -98,6 +119,8 @@ namespace CIMConfigurationTool
             this.CancelButton = this.buttonCancel;
             this.ClientSize = new System.Drawing.Size(354, 285);
             this.Controls.Add(this.dataGridViewLevelACL);
+            this.Controls.Add(this.labelLevelACL);
+            this.Controls.Add(this.comboBoxLevelACL);
             this.Controls.Add(this.buttonOK);
             this.Controls.Add(this.buttonCancel);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -111,62 +134,58 @@ namespace CIMConfigurationTool
         }
 
         /// <summary>
-        /// Commits each combo pick at once, so CellValueChanged sees it.
+        /// The combo box shows the group of the selected level, and is off while no level is
+        /// selected.
         /// </summary>
-        private void dataGridViewLevelACL_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        private void dataGridViewLevelACL_SelectionChanged(object sender, EventArgs e)
         {
-            if (dataGridViewLevelACL.IsCurrentCellDirty)
-                dataGridViewLevelACL.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            comboBoxLevelACL.Enabled = dataGridViewLevelACL.SelectedRows.Count == 1;
+            if (comboBoxLevelACL.Enabled)
+                comboBoxLevelACL.SelectedItem = arrayListACLs[dataGridViewLevelACL.SelectedRows[0].Index];
         }
 
         /// <summary>
-        /// Picking the add-new entry asks for a name. OK adds the group to Program.arrayListACL and
-        /// Program.arrayListACLPlaceHolder and picks it; Cancel puts the level back to inherit.
+        /// The group picked becomes the selected level's. Picking the add-new entry asks for a
+        /// name: OK adds the group to Program.arrayListACL and Program.arrayListACLPlaceHolder and
+        /// picks it; Cancel puts the level back to inherit.
         /// </summary>
-        private void dataGridViewLevelACL_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        private void comboBoxLevelACL_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (e.RowIndex < 0 || e.ColumnIndex != columnLevelACL.Index)
+            if (dataGridViewLevelACL.SelectedRows.Count != 1 || comboBoxLevelACL.SelectedItem == null)
                 return;
-            DataGridViewCell cellACL = dataGridViewLevelACL.Rows[e.RowIndex].Cells[e.ColumnIndex];
-            if (!Program.strAddNewACL.Equals(cellACL.Value))
-                return;
+            int iLevel = dataGridViewLevelACL.SelectedRows[0].Index;
+            string strACLName = comboBoxLevelACL.SelectedItem.ToString();
 
-            NewACLEntry newACLEntry = new NewACLEntry();
-            newACLEntry.StartPosition = FormStartPosition.CenterParent;
-            if (newACLEntry.ShowDialog(this) == DialogResult.OK)
+            if (strACLName.Equals(Program.strAddNewACL))
             {
-                string strNewACLName = newACLEntry.GetValue();
-                Program.EachACLPlaceHolderStructure eachACLPlaceHolder = new Program.EachACLPlaceHolderStructure();
-                eachACLPlaceHolder.strACLPlaceHolderName = strNewACLName;
-                eachACLPlaceHolder.arrayListACLElementName = new ArrayList();
-                eachACLPlaceHolder.arrayListACLElementSearchable = new List<bool>();
-                eachACLPlaceHolder.arrayListACLElementRead = new List<bool>();
-                eachACLPlaceHolder.arrayListACLElementWrite = new List<bool>();
-                eachACLPlaceHolder.arrayListACLElementReadProperties = new List<bool>();
-                eachACLPlaceHolder.arrayListACLElementReadContent = new List<bool>();
-                eachACLPlaceHolder.arrayListACLElementReadHistory = new List<bool>();
-                eachACLPlaceHolder.arrayListACLElementWriteProperties = new List<bool>();
-                eachACLPlaceHolder.arrayListACLElementWriteContent = new List<bool>();
-                eachACLPlaceHolder.arrayListACLElementManage = new List<bool>();
-                eachACLPlaceHolder.arrayListACLElementUserOrGroupHandle = new ArrayList();
-                Program.arrayListACLPlaceHolder.Add(eachACLPlaceHolder);
-                Program.arrayListACL.Add(strNewACLName);
+                strACLName = Program.strInherits;
+                NewACLEntry newACLEntry = new NewACLEntry();
+                newACLEntry.StartPosition = FormStartPosition.CenterParent;
+                if (newACLEntry.ShowDialog(this) == DialogResult.OK)
+                {
+                    strACLName = newACLEntry.GetValue();
+                    Program.EachACLPlaceHolderStructure eachACLPlaceHolder = new Program.EachACLPlaceHolderStructure();
+                    eachACLPlaceHolder.strACLPlaceHolderName = strACLName;
+                    eachACLPlaceHolder.arrayListACLElementName = new ArrayList();
+                    eachACLPlaceHolder.arrayListACLElementSearchable = new List<bool>();
+                    eachACLPlaceHolder.arrayListACLElementRead = new List<bool>();
+                    eachACLPlaceHolder.arrayListACLElementWrite = new List<bool>();
+                    eachACLPlaceHolder.arrayListACLElementReadProperties = new List<bool>();
+                    eachACLPlaceHolder.arrayListACLElementReadContent = new List<bool>();
+                    eachACLPlaceHolder.arrayListACLElementReadHistory = new List<bool>();
+                    eachACLPlaceHolder.arrayListACLElementWriteProperties = new List<bool>();
+                    eachACLPlaceHolder.arrayListACLElementWriteContent = new List<bool>();
+                    eachACLPlaceHolder.arrayListACLElementManage = new List<bool>();
+                    eachACLPlaceHolder.arrayListACLElementUserOrGroupHandle = new ArrayList();
+                    Program.arrayListACLPlaceHolder.Add(eachACLPlaceHolder);
+                    Program.arrayListACL.Add(strACLName);
+                    comboBoxLevelACL.Items.Insert(comboBoxLevelACL.Items.Count - 1, strACLName);
+                }
+                comboBoxLevelACL.SelectedItem = strACLName;
+            }
 
-                columnLevelACL.Items.Insert(columnLevelACL.Items.Count - 1, strNewACLName);
-                cellACL.Value = strNewACLName;
-            }
-            else
-            {
-                cellACL.Value = Program.strInherits;
-            }
-        }
-
-        private void buttonOK_Click(object sender, EventArgs e)
-        {
-            for (int i = 0; i < dataGridViewLevelACL.Rows.Count; i++)
-            {
-                arrayListACLs[i] = dataGridViewLevelACL.Rows[i].Cells[columnLevelACL.Index].Value;
-            }
+            arrayListACLs[iLevel] = strACLName;
+            dataGridViewLevelACL.Rows[iLevel].Cells[columnLevelACL.Index].Value = strACLName;
         }
 
         public ArrayList GetNameList()

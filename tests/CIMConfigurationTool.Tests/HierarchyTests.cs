@@ -127,9 +127,11 @@ namespace CIMConfigurationTool.Tests
             {
                 DataGridView levels = Reach.Get<DataGridView>(dialog, "dataGridViewLevelACL");
                 for (int i = 0; i < groups.Length; i++)
-                    levels.Rows[i].Cells[1].Value = groups[i];
-                if (result == DialogResult.OK)
-                    Reach.Click(dialog, "buttonOK_Click");
+                {
+                    levels.ClearSelection();
+                    levels.Rows[i].Selected = true;
+                    Reach.Get<ComboBox>(dialog, "comboBoxLevelACL").SelectedItem = groups[i];
+                }
             }, result);
         }
 
