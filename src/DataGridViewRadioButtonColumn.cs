@@ -6,8 +6,8 @@ using System.Windows.Forms;
 namespace CIMConfigurationTool
 {
     /// <summary>
-    /// A column whose cells show one radio button per entry of Items, one under the other. The
-    /// value of a cell is the chosen entry.
+    /// A column whose cells show one radio button per entry of Items, side by side. The value of
+    /// a cell is the chosen entry.
     /// </summary>
     public class DataGridViewRadioButtonColumn : DataGridViewColumn
     {
@@ -57,19 +57,19 @@ namespace CIMConfigurationTool
             ArrayList arrayItems = GetItems();
             if (arrayItems.Count == 0)
                 return;
-            int iItemHeight = cellBounds.Height / arrayItems.Count;
+            int iItemWidth = cellBounds.Width / arrayItems.Count;
             for (int i = 0; i < arrayItems.Count; i++)
             {
-                Rectangle rectRadio = new Rectangle(cellBounds.X + 6, cellBounds.Y + i * iItemHeight + (iItemHeight - iRadioSize) / 2, iRadioSize, iRadioSize);
+                Rectangle rectRadio = new Rectangle(cellBounds.X + i * iItemWidth + 3, cellBounds.Y + (cellBounds.Height - iRadioSize) / 2, iRadioSize, iRadioSize);
                 ControlPaint.DrawRadioButton(graphics, rectRadio, arrayItems[i].Equals(value) ? ButtonState.Checked : ButtonState.Normal);
-                Rectangle rectText = new Rectangle(rectRadio.Right + 4, cellBounds.Y + i * iItemHeight, cellBounds.Width - iRadioSize - 10, iItemHeight);
+                Rectangle rectText = new Rectangle(rectRadio.Right + 2, cellBounds.Y, iItemWidth - iRadioSize - 5, cellBounds.Height);
                 TextRenderer.DrawText(graphics, arrayItems[i].ToString(), cellStyle.Font, rectText,
                     bSelected ? cellStyle.SelectionForeColor : cellStyle.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
             }
         }
 
         /// <summary>
-        /// A click picks the entry whose band of the cell it falls in.
+        /// A click picks the entry whose part of the cell it falls in.
         /// </summary>
         protected override void OnMouseClick(DataGridViewCellMouseEventArgs e)
         {
@@ -77,8 +77,8 @@ namespace CIMConfigurationTool
             ArrayList arrayItems = GetItems();
             if (this.DataGridView == null || e.RowIndex < 0 || arrayItems.Count == 0 || this.ReadOnly)
                 return;
-            int iItemHeight = this.DataGridView.Rows[e.RowIndex].Height / arrayItems.Count;
-            int iItem = Math.Min(Math.Max(e.Y / Math.Max(iItemHeight, 1), 0), arrayItems.Count - 1);
+            int iItemWidth = this.OwningColumn.Width / arrayItems.Count;
+            int iItem = Math.Min(Math.Max(e.X / Math.Max(iItemWidth, 1), 0), arrayItems.Count - 1);
             this.DataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = arrayItems[iItem];
         }
     }
