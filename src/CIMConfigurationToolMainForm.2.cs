@@ -288,17 +288,11 @@ namespace CIMConfigurationTool
             XmlDocument xmlDoc = new XmlDocument();
             stringGlobalDocumentTypeValue = checkboxNewDSClass.Checked ? textboxNewDSClassName.Text.Trim() : comboboxDSCName.Text;
 
-            if (File.Exists(strFilePath))
-            {
+            bool bFileExist = File.Exists(strFilePath);
+            if (bFileExist)
                 xmlDoc.Load(strFilePath);
-                FillDataIntoSchemaNode(stringGlobalDocumentTypeValue, true, ref xmlDoc);
-                xmlDoc.Save(strFilePath);
-            }
-            else
-            {
-                FillDataIntoSchemaNode(stringGlobalDocumentTypeValue, false, ref xmlDoc);
-                xmlDoc.Save(strFilePath);
-            }
+            FillDataIntoSchemaNode(stringGlobalDocumentTypeValue, bFileExist, ref xmlDoc);
+            xmlDoc.Save(strFilePath);
         }
 
         /// <summary>
