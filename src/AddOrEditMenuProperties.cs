@@ -25,6 +25,9 @@ namespace CIMConfigurationTool
         {
 
             InitializeComponent();
+            // The grid holds the form's binding context from the start: Mono makes it at the
+            // first combo edit, and ends that edit while it does.
+            dataGridViewMenuItems.BindingContext = BindingContext;
                    
             #region Disable all tab except the right one
             // Maps a property type to a tab index in the designer order (Boolean = 0 ... Long =
@@ -99,19 +102,16 @@ namespace CIMConfigurationTool
 
             textBoxDSPropertyName.Text = strDSPropertyName;
 
-            #region Used in combo box as data source
+            #region Used in combo box as its items
 
             // The combo's items, in order: the inherit entry, the add-new entry, then every name
-            // in Program.arrayListACL at the time the dialog is built.
-            datatableACLTable = new DataTable();
-            datatableACLTable.Clear();
-
-            datatableACLTable.Columns.Add(Program.strColInTableName, typeof(string));
-            datatableACLTable.Rows.Add(Program.strInherits);
-            datatableACLTable.Rows.Add(Program.strAddNewACL);
+            // in Program.arrayListACL at the time the dialog is built. They are plain strings, as
+            // Mono's grid combo cell shows and commits a bound row's ToString().
+            columnMenuItemsCombo.Items.Add(Program.strInherits);
+            columnMenuItemsCombo.Items.Add(Program.strAddNewACL);
             foreach (string str in Program.arrayListACL)
             {
-                datatableACLTable.Rows.Add(str);
+                columnMenuItemsCombo.Items.Add(str);
             }
             #endregion
 
@@ -131,16 +131,8 @@ namespace CIMConfigurationTool
                    
                     dataGridViewRowOfMenuItem.Cells.Add(dataGridViewCellOfMenuItem);
 
-                    // The same column object is configured again on every pass. Only the last
-                    // assignment matters.
-                    DataGridViewComboBoxColumn dataGridViewComboBoxColumn =
-                       (DataGridViewComboBoxColumn)dataGridViewMenuItems.Columns["columnMenuItemsCombo"];
-                    dataGridViewComboBoxColumn.ValueMember = Program.strColInTableName;
-                    dataGridViewComboBoxColumn.DataSource = datatableACLTable;
-
-                   
                     dataGridViewMenuItems.Rows.Add(dataGridViewRowOfMenuItem);
-                    // The label is set after Rows.Add. The value must be one of the table's names,
+                    // The label is set after Rows.Add. The value must be one of the column's items,
                     // or the combo cell raises a DataError.
                     dataGridViewMenuItems.Rows[i].Cells[1].Value = strArrayUseMenuLabel[i];
 
@@ -150,8 +142,6 @@ namespace CIMConfigurationTool
             #endregion
         }
         #endregion
-
-        private DataTable datatableACLTable;
 
         /// <summary>
         /// Commits each combo pick as soon as it is made, so its value is readable before the cell
@@ -189,7 +179,7 @@ namespace CIMConfigurationTool
                     string strErrorMessage = ex.Message;
                 }
 
-                // OK adds the new name in three places: the grid's combo source,
+                // OK adds the new name in three places: the grid's combo items,
                 // Program.arrayListACL and Program.arrayListACLPlaceHolder. The placeholder starts
                 // with empty lists for every right, and its name must match the string added to
                 // the lists. Cancel puts the cell back to the inherit value, so the add-new entry
@@ -204,7 +194,6 @@ namespace CIMConfigurationTool
                     if (newACLEntry.DialogResult == DialogResult.OK)
                     {
                         str = newACLEntry.GetValue();
-                        datatableACLTable.Rows.Add(str);
                         Program.EachACLPlaceHolderStructure eachACLPlaceHolder =
                             new Program.EachACLPlaceHolderStructure();
 
@@ -226,9 +215,8 @@ namespace CIMConfigurationTool
                         Program.arrayListACL.Add(str);
                         dataGridViewMenuItems.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = str;
                         dataGridViewMenuItems.UpdateCellValue(e.ColumnIndex, e.RowIndex);
-                        // The DataSource is assigned again so the combo column takes up the row
-                        // just added to the table.
-                        dataGridViewComboBoxColumn.DataSource = datatableACLTable;
+                        // The combo column takes up the new name as one of its items.
+                        dataGridViewComboBoxColumn.Items.Add(str);
                         // Focus moves to the read-only name box so the pointer leaving the cell
                         // does not reopen the dialog right away.
                         this.textBoxDSPropertyName.Focus();

@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -167,6 +169,18 @@ namespace CIMConfigurationTool.Tests
                 Assert.Equal(false, row.Cells["columnUseInSearchPage"].Value);
         }
 
+        /// <summary>Picks a name in a grid combo cell's own list, as a user does; returns the names offered.</summary>
+        static string[] Pick(DataGridView grid, int row, int column, string name)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            ComboBox combo = (ComboBox)grid.EditingControl;
+            string[] offered = combo.Items.Cast<object>().Select(combo.GetItemText).ToArray();
+            combo.SelectedIndex = Array.IndexOf(offered, name);
+            grid.EndEdit();
+            return offered;
+        }
+
         [Fact]
         public void MenuPropertyEntriesAreEditedWithPermissionGroups()
         {
@@ -179,16 +193,18 @@ namespace CIMConfigurationTool.Tests
             Assert.False(((DataGridViewDisableButtonCell)Map.Rows[Row("owner")].Cells["columnEditCustomeProperties"]).Enabled);
 
             int column = Map.Columns["columnEditCustomeProperties"].Index;
+            string[] offered = null;
             using (Dialogs dialogs = new Dialogs(Dialogs.Form<AddOrEditMenuProperties>(dialog =>
             {
                 DataGridView items = Reach.Get<DataGridView>(dialog, "dataGridViewMenuItems");
                 Assert.Equal("South", items.Rows[1].Cells[0].Value);
-                items.Rows[1].Cells[1].Value = "Editors";
+                offered = Pick(items, 1, 1, "Editors");
                 Reach.Click(dialog, "buttonMenuOK_Click");
             })))
             {
                 Reach.Call(form, "dataGridViewMap_CellContentClick", Map, new DataGridViewCellEventArgs(column, region));
             }
+            Assert.Equal(new[] { Program.strInherits, Program.strAddNewACL, "Editors" }, offered);
             Assert.Equal("North;South|Inherits;Editors", Map.Rows[region].Cells["columnCustomProperties"].Value);
         }
 
@@ -198,7 +214,7 @@ namespace CIMConfigurationTool.Tests
             AddOrEditMenuProperties dialog = new AddOrEditMenuProperties("Menu", "region", new[] { "North" }, new[] { "Inherits" });
             dialog.Show();
             DataGridView items = Reach.Get<DataGridView>(dialog, "dataGridViewMenuItems");
-            items.Rows[0].Cells[1].Value = Program.strAddNewACL;
+            Pick(items, 0, 1, Program.strAddNewACL);
             using (new Dialogs(Dialogs.Form<NewACLEntry>(entry => Reach.Get<TextBox>(entry, "textBoxACLName").Text = "Sales")))
             {
                 Reach.Call(dialog, "dataGridViewMenuItems_CellMouseLeave", items, new DataGridViewCellEventArgs(1, 0));
@@ -207,6 +223,7 @@ namespace CIMConfigurationTool.Tests
             Assert.Equal("Sales", dialog.GetMenusItemsLabel());
             Assert.Equal(new object[] { "Sales" }, Program.arrayListACL.ToArray());
             Assert.Single(Program.arrayListACLPlaceHolder);
+            Assert.Contains("Sales", Reach.Get<DataGridViewComboBoxColumn>(dialog, "columnMenuItemsCombo").Items.Cast<object>());
             dialog.Close();
         }
     }
