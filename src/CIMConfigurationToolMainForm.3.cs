@@ -821,9 +821,9 @@ namespace CIMConfigurationTool{
 
 			for( int i = 0; i < datagridviewCSVField.Rows.Count; i++ )
 			{
-				// Row 0 is skipped so it keeps its own comment when the class changes. All other
-				// CSV fields go back to unmapped, because the map grid was rebuilt.
-				if(i==0)  //modified for new rules 2006/10/18
+				// The reserved field is skipped so it keeps its own comment when the class changes.
+				// All other CSV fields go back to unmapped, because the map grid was rebuilt.
+				if(datagridviewCSVField.Rows[i].Cells["columnFieldName"].Value.ToString()==strReservedFileName)  //modified for new rules 2006/10/18
 					continue;
 
 				datagridviewCSVField.Rows[i].Cells["columnComments"].Value = strDefaultComments;
@@ -841,8 +841,8 @@ namespace CIMConfigurationTool{
 		//Create a code to set the privilege of editting in datagridviewCSVField grid view.
 		private void datagridviewCSVField_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
 		{
-			// The name in row 0, column 0 cannot be edited. Row 0 is treated as the fixed row.
-			if(e.RowIndex==0 && e.ColumnIndex==0) //modified for new rules 2006/10/18
+			// The name of the reserved field, in column 0, cannot be edited.
+			if(datagridviewCSVField.Rows[e.RowIndex].Cells["columnFieldName"].Value.ToString()==strReservedFileName && e.ColumnIndex==0) //modified for new rules 2006/10/18
 			{
 				e.Cancel = true;
 			}	

@@ -71,12 +71,12 @@ namespace CIMConfigurationTool.Tests
         }
 
         [Fact]
-        public void FirstFieldNameCannotBeEdited()
+        public void ReservedFieldNameCannotBeEdited()
         {
-            OpenCsv("in.csv", "FileName,Title");
-            Csv.CurrentCell = Csv.Rows[0].Cells[0];
-            Assert.False(Csv.BeginEdit(false));
+            OpenCsv("in.csv", "Title,FileName");
             Csv.CurrentCell = Csv.Rows[1].Cells[0];
+            Assert.False(Csv.BeginEdit(false));
+            Csv.CurrentCell = Csv.Rows[0].Cells[0];
             Assert.True(Csv.BeginEdit(false));
         }
 

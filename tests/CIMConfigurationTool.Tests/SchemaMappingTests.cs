@@ -27,9 +27,9 @@ namespace CIMConfigurationTool.Tests
   <schema_class classname='Folder' baseclassname='Collection' />
 </schema_root></export>";
 
-        protected void OpenCsvAndSchema()
+        protected void OpenCsvAndSchema(string header = "FileName,Writer,Area")
         {
-            Assert.Empty(Run("buttonCSVFile_Click", Dialogs.File(WriteFile("in.csv", "FileName,Writer,Area"))));
+            Assert.Empty(Run("buttonCSVFile_Click", Dialogs.File(WriteFile("in.csv", header))));
             Assert.Empty(Run("buttonDSSchema_Click", Dialogs.File(WriteFile("schema.xml", Schema))));
         }
     }
@@ -73,8 +73,8 @@ namespace CIMConfigurationTool.Tests
         [Fact]
         public void SwitchClassListsItsPropertiesAndUnmapsCsvFields()
         {
-            OpenCsvAndSchema();
-            MapField(1, "owner");
+            OpenCsvAndSchema("Writer,FileName,Area");
+            MapField(0, "owner");
             ComboBox classes = Get<ComboBox>("comboboxDSClassName");
             classes.SelectedIndex = 1;
             Reach.Call(form, "comboboxDSClassName_SelectionChangeCommitted", classes, System.EventArgs.Empty);
@@ -82,8 +82,10 @@ namespace CIMConfigurationTool.Tests
             Assert.Equal(0, Row("amount"));
             Assert.Equal(-1, Row("owner"));
             Assert.Equal("Float", Map.Rows[0].Cells["columnType"].Value);
-            Assert.Equal("Reserved", Csv.Rows[0].Cells["columnComments"].Value);
-            Assert.Equal("Not Mapped", Csv.Rows[1].Cells["columnComments"].Value);
+            Assert.Equal(new object[] { "Not Mapped", "Reserved", "Not Mapped" },
+                new[] { Csv.Rows[0].Cells["columnComments"].Value, Csv.Rows[1].Cells["columnComments"].Value, Csv.Rows[2].Cells["columnComments"].Value });
+            MapField(0, "amount");
+            Assert.Equal("Writer", Map.Rows[0].Cells["columnIndexFields"].Value);
         }
 
         [Fact]
