@@ -448,8 +448,8 @@ namespace CIMConfigurationTool
 
         /// <summary>
         /// This switches the visible column set between the simple reader/writer view and the
-        /// detailed read/write view. It also converts the stored flags of the selected placeholder
-        /// so the newly shown columns agree with them. Manage and searchable are never touched
+        /// detailed read/write view. It also converts the stored flags of every placeholder so the
+        /// newly shown columns agree with them. Manage and searchable are never touched
         /// here.
         /// </summary>
         private void AssignDataGridGroupMemberPermissionsFormat()
@@ -470,14 +470,9 @@ namespace CIMConfigurationTool
                 if (Program.arrayListACLPlaceHolder.Count <= 0)
                     return;
 
-                int current_row_no = dataGridViewACLPlaceHolderList.SelectedRows.Count > 0 ? dataGridViewACLPlaceHolderList.SelectedRows[0].Index : -1;
-
-                if (current_row_no < 0)  //Nothing has been selected 
-                {
-                    dataGridViewUGMemberPermissions.Rows.Clear();
-
-                }
-                else
+                // The mode is one setting for every placeholder, so each one's stored flags are
+                // converted, over its own members; the selected one's members are then shown again.
+                for (int current_row_no = 0; current_row_no < Program.arrayListACLPlaceHolder.Count; current_row_no++)
                 {
                     //Determine if we should check the 
                     string stringInheritReadProperties = "";
@@ -486,10 +481,7 @@ namespace CIMConfigurationTool
                     string stringInheritWriteProperties = "";
                     string stringInheritWriteContent = "";
 
-                    // The grid row count drives the loop. Each placeholder list must therefore
-                    // have at least as many entries as there are grid rows for the selected
-                    // placeholder, or the indexer throws.
-                    for (int i = 0; i < dataGridViewUGMemberPermissions.Rows.Count; i++)
+                    for (int i = 0; i < ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementName.Count; i++)
                     {
                         // Values are compared as lower-cased strings, so a stored bool true
                         // becomes "true". Any other stored value counts as false.
@@ -504,12 +496,10 @@ namespace CIMConfigurationTool
                         if (stringInheritReadProperties.Equals("true") && stringInheritReadContent.Equals("true") && stringInheritReadHistory.Equals("true"))
                         {
                             ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementRead[i] = true;
-                            dataGridViewUGMemberPermissions.Rows[i].Cells["columnReader"].Value = true;
                         }
                         else
                         {
                             ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementRead[i] = false;
-                            dataGridViewUGMemberPermissions.Rows[i].Cells["columnReader"].Value = false;
                         }
 
                         stringInheritWriteProperties = ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementWriteProperties[i].ToString().ToLower();
@@ -518,12 +508,10 @@ namespace CIMConfigurationTool
                         if (stringInheritWriteProperties.Equals("true") && stringInheritWriteContent.Equals("true"))
                         {
                             ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementWrite[i] = true;
-                            dataGridViewUGMemberPermissions.Rows[i].Cells["columnWriter"].Value = true;
                         }
                         else
                         {
                             ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementWrite[i] = false;
-                            dataGridViewUGMemberPermissions.Rows[i].Cells["columnWriter"].Value = false;
                         }
                     }
                 }
@@ -543,19 +531,14 @@ namespace CIMConfigurationTool
                 if (Program.arrayListACLPlaceHolder.Count <= 0)
                     return;
 
-                int current_row_no = dataGridViewACLPlaceHolderList.SelectedRows.Count > 0 ? dataGridViewACLPlaceHolderList.SelectedRows[0].Index : -1;
-
-                if (current_row_no < 0)  //Nothing has been selected 
-                {
-                    dataGridViewUGMemberPermissions.Rows.Clear();
-
-                }
-                else
+                // The mode is one setting for every placeholder, so each one's stored flags are
+                // converted, over its own members; the selected one's members are then shown again.
+                for (int current_row_no = 0; current_row_no < Program.arrayListACLPlaceHolder.Count; current_row_no++)
                 {
                     string stringInherit = "";
                     string stringInheritMix = "";
                     //Determine if we should check the 
-                    for (int i = 0; i < dataGridViewUGMemberPermissions.Rows.Count; i++)
+                    for (int i = 0; i < ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementName.Count; i++)
                     {
                         // Going from the simple to the detailed view, the other way round, one
                         // Read flag sets or clears all three read bits, and one Write flag sets or
@@ -567,9 +550,6 @@ namespace CIMConfigurationTool
                             ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementReadProperties[i] = true;
                             ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementReadContent[i] = true;
                             ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementReadHistory[i] = true;
-                            dataGridViewUGMemberPermissions.Rows[i].Cells["columnReadProperties"].Value = true;
-                            dataGridViewUGMemberPermissions.Rows[i].Cells["columnReadContent"].Value = true;
-                            dataGridViewUGMemberPermissions.Rows[i].Cells["columnReadHistory"].Value = true;
 
                         }
                         else
@@ -577,9 +557,6 @@ namespace CIMConfigurationTool
                             ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementReadProperties[i] = false;
                             ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementReadContent[i] = false;
                             ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementReadHistory[i] = false;
-                            dataGridViewUGMemberPermissions.Rows[i].Cells["columnReadProperties"].Value = false;
-                            dataGridViewUGMemberPermissions.Rows[i].Cells["columnReadContent"].Value = false;
-                            dataGridViewUGMemberPermissions.Rows[i].Cells["columnReadHistory"].Value = false;
                         }
 
                         stringInheritMix = ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementWrite[i].ToString().ToLower();
@@ -588,15 +565,11 @@ namespace CIMConfigurationTool
                         {
                             ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementWriteProperties[i] = true;
                             ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementWriteContent[i] = true;
-                            dataGridViewUGMemberPermissions.Rows[i].Cells["columnWriteProperties"].Value = true;
-                            dataGridViewUGMemberPermissions.Rows[i].Cells["columnWriteContent"].Value = true;
                         }
                         else
                         {
                             ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementWriteProperties[i] = false;
                             ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementWriteContent[i] = false;
-                            dataGridViewUGMemberPermissions.Rows[i].Cells["columnWriteProperties"].Value = false;
-                            dataGridViewUGMemberPermissions.Rows[i].Cells["columnWriteContent"].Value = false;
                         }
 
                     }
@@ -604,6 +577,7 @@ namespace CIMConfigurationTool
 
 
             }
+            ReListUGDataGridViewContent();
         }
 
 

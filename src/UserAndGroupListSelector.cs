@@ -36,7 +36,7 @@ namespace CIMConfigurationTool
             // 
             // radioButtonAll
             // 
-            this.radioButtonAll.AutoSize = true;
+            this.radioButtonAll.Size = new System.Drawing.Size(75, 24);
             this.radioButtonAll.Location = new System.Drawing.Point(12, 12);
             this.radioButtonAll.Name = "radioButtonAll";
             this.radioButtonAll.Text = "All";
@@ -44,7 +44,7 @@ namespace CIMConfigurationTool
             // 
             // radioButtonUsers
             // 
-            this.radioButtonUsers.AutoSize = true;
+            this.radioButtonUsers.Size = new System.Drawing.Size(75, 24);
             this.radioButtonUsers.Location = new System.Drawing.Point(92, 12);
             this.radioButtonUsers.Name = "radioButtonUsers";
             this.radioButtonUsers.Text = "Users";
@@ -52,7 +52,7 @@ namespace CIMConfigurationTool
             // 
             // radioButtonGroups
             // 
-            this.radioButtonGroups.AutoSize = true;
+            this.radioButtonGroups.Size = new System.Drawing.Size(75, 24);
             this.radioButtonGroups.Location = new System.Drawing.Point(172, 12);
             this.radioButtonGroups.Name = "radioButtonGroups";
             this.radioButtonGroups.Text = "Groups";

@@ -159,29 +159,39 @@ namespace CIMConfigurationTool.Tests
         }
 
         [Fact]
-        public void PermissionModeSwitchConvertsBits()
+        public void PermissionModeSwitchConvertsBitsOfEveryGroup()
         {
             ShowSecondTab("FileName,Title");
             OpenUsersAndGroups();
             AddGroup("Readers");
+            AddGroup("Writers");
             SelectGroup(0);
             AddMembers(1, "jsmith", "akane");
             Tick(0, "columnReader");
+            SelectGroup(1);
+            AddMembers(1, "jsmith");
+            Tick(0, "columnWriter");
+
+            // the group not selected is converted too
             Get<RadioButton>("radioBtnSixBit").Checked = true;
             Assert.True(Members.Columns["columnReadContent"].Visible);
             Assert.False(Members.Columns["columnReader"].Visible);
-            Assert.Equal(true, Members.Rows[0].Cells["columnReadHistory"].Value);
+            Assert.Equal(true, Members.Rows[0].Cells["columnWriteContent"].Value);
             Assert.True(Group(0).arrayListACLElementReadProperties[0]);
             Assert.False(Group(0).arrayListACLElementWriteContent[0]);
+            SelectGroup(0);
+            Assert.Equal(true, Members.Rows[0].Cells["columnReadHistory"].Value);
 
             Tick(1, "columnReadProperties");
             Tick(1, "columnWriteProperties");
             Tick(1, "columnWriteContent");
+            SelectGroup(1);
             Get<RadioButton>("radiobtnThreeBit").Checked = true;
             Assert.False(Members.Columns["columnReadContent"].Visible);
+            Assert.True(Group(0).arrayListACLElementRead[0]);
             Assert.False(Group(0).arrayListACLElementRead[1]);
             Assert.True(Group(0).arrayListACLElementWrite[1]);
-            Assert.Equal(true, Members.Rows[1].Cells["columnWriter"].Value);
+            Assert.Equal(true, Members.Rows[0].Cells["columnWriter"].Value);
         }
 
         [Fact]
