@@ -956,6 +956,7 @@ namespace CIMConfigurationTool
                 stringCSVTemplateFileName = openFileDialog.FileName;
                 this.textboxCSVFile.Text = openFileDialog.FileName;
             }
+            openFileDialog.Dispose();
             return stringCSVTemplateFileName;
         }
 

@@ -249,7 +249,17 @@ namespace CIMConfigurationTool{
 			comboboxDSCName.Items.Clear();
 
 			XmlDocument doc = new XmlDocument( );
-			doc.Load(stringFileName);
+			try
+			{
+				doc.Load(stringFileName);
+			}
+			catch(XmlException)
+			{
+				MessageBox.Show("The XML file you opened is not a valid Docushare Schema file!");
+				textboxDSSchema.Text = "";
+
+				return bReturn;
+			}
 
 			XmlNode root = doc.DocumentElement;
 			XmlNode schemaroot = null;
@@ -278,7 +288,8 @@ namespace CIMConfigurationTool{
 			// schema_root. Only classes whose baseclassname is exactly "Document" are collected.
 			XmlNodeList list = schemaroot.SelectNodes("//schema_class[@baseclassname='Document']");
 					
-			if( list == null)
+			// The class named "Document" must be among them, because it is selected below.
+			if( schemaroot.SelectSingleNode("//schema_class[@baseclassname='Document' and @classname='Document']") == null)
 			{
 				MessageBox.Show("The Docushare Schema file you opened does not contain Document Class!");
 

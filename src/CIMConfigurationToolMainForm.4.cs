@@ -86,7 +86,15 @@ namespace CIMConfigurationTool
             // With XmlResolver set to null, no external DTDs or entities are fetched while the
             // file loads.
             xmlDocument.XmlResolver = null;
-            xmlDocument.Load(stringFCRUIFileName);
+            try
+            {
+                xmlDocument.Load(stringFCRUIFileName);
+            }
+            catch (System.Xml.XmlException)
+            {
+                MessageBox.Show("The XML file you opened is not a valid Docushare Quick Search UI file!");
+                return;
+            }
             System.Xml.XmlNode root = xmlDocument.DocumentElement;
             System.Xml.XmlNode nodePages = null;
 
@@ -191,7 +199,16 @@ namespace CIMConfigurationTool
 
             System.Xml.XmlDocument xmlDocument = new System.Xml.XmlDocument();
             xmlDocument.XmlResolver = null;
-            xmlDocument.Load(stringFileName);
+            try
+            {
+                xmlDocument.Load(stringFileName);
+            }
+            catch (System.Xml.XmlException)
+            {
+                MessageBox.Show("The XML file you opened is not a valid Docushare Group and User file!");
+                textboxUserAndGroup.Text = "";
+                return isFileOperationSuccess;
+            }
             System.Xml.XmlNode root = xmlDocument.DocumentElement;
             System.Xml.XmlNode nodeDocInfo = null;
 
@@ -262,7 +279,6 @@ namespace CIMConfigurationTool
                         && eachDSObject.Attributes[1].Value.Equals("User") && eachDSObject.Attributes[2].Name.Equals("baseClassname") && eachDSObject.Attributes[2].Value.Equals("User"))
                 {
                     //It's the user
-                    Program.arrayStringUsersHandle.Add(eachDSObject.Attributes["handle"].Value);
 
                     // FirstChild must exist, and it must be an element rather than whitespace or a
                     // comment; a null FirstChild throws.
@@ -280,7 +296,12 @@ namespace CIMConfigurationTool
                                 if (eachProp.Attributes.Count == 2 && eachProp.Attributes[0].Name.Equals("name") && eachProp.Attributes[0].Value.Equals("username") && eachProp.Attributes[1].Name.Equals("type") && eachProp.Attributes[1].Value.Equals("10"))
                                 {
                                     //It's the "username" tag
-                                    if (eachProp.InnerText.ToString() != "") Program.arrayStringUsersList.Add(eachProp.InnerText.ToString());
+                                    // The handle is added with the name, so the two lists stay matched by position.
+                                    if (eachProp.InnerText.ToString() != "")
+                                    {
+                                        Program.arrayStringUsersList.Add(eachProp.InnerText.ToString());
+                                        Program.arrayStringUsersHandle.Add(eachDSObject.Attributes["handle"].Value);
+                                    }
                                 }
                             }
                         }
@@ -290,7 +311,6 @@ namespace CIMConfigurationTool
                         && eachDSObject.Attributes[1].Value.Equals("Group") && eachDSObject.Attributes[2].Name.Equals("baseClassname") && eachDSObject.Attributes[2].Value.Equals("Group"))
                 {
                     //It's the group
-                    Program.arrayStringGroupsHandle.Add(eachDSObject.Attributes["handle"].Value);
 
                     if (eachDSObject.FirstChild.Name.Equals("props"))
                     {
@@ -303,7 +323,12 @@ namespace CIMConfigurationTool
                                 if (eachProp.Attributes.Count == 2 && eachProp.Attributes[0].Name.Equals("name") && eachProp.Attributes[0].Value.Equals("title") && eachProp.Attributes[1].Name.Equals("type") && eachProp.Attributes[1].Value.Equals("10"))
                                 {
                                     //It's the "title" tag
-                                    if (eachProp.InnerText.ToString() != "") Program.arrayStringGroupsList.Add(eachProp.InnerText.ToString());
+                                    // The handle is added with the name, so the two lists stay matched by position.
+                                    if (eachProp.InnerText.ToString() != "")
+                                    {
+                                        Program.arrayStringGroupsList.Add(eachProp.InnerText.ToString());
+                                        Program.arrayStringGroupsHandle.Add(eachDSObject.Attributes["handle"].Value);
+                                    }
                                 }
                             }
                         }

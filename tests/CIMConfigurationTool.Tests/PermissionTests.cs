@@ -8,6 +8,8 @@ namespace CIMConfigurationTool.Tests
     public abstract class PermissionFormTest : HierarchyFormTest
     {
         public const string UsersAndGroups = @"<export><serverID>srv-7</serverID>
+  <dsobject handle='User-9' classname='User' baseClassname='User'><props><prop name='username' type='10'></prop></props></dsobject>
+  <dsobject handle='Group-9' classname='Group' baseClassname='Group'><props><prop name='title' type='10'></prop></props></dsobject>
   <dsobject handle='User-10' classname='User' baseClassname='User'><props><prop name='username' type='10'>jsmith</prop></props></dsobject>
   <dsobject handle='User-11' classname='User' baseClassname='User'><props><prop name='username' type='10'>akane</prop></props></dsobject>
   <dsobject handle='Group-10' classname='Group' baseClassname='Group'><props><prop name='title' type='10'>Editors</prop></props></dsobject>
@@ -78,11 +80,15 @@ namespace CIMConfigurationTool.Tests
         }
 
         [Fact]
-        public void OpenRefusesFileWithoutServerID()
+        public void OpenRefusesNonXmlFileAndFileWithoutServerID()
         {
             Assert.Equal(new[] { "The XML file you opened is not a valid Docushare Group and User file!" },
                 Run("btnUGOpen_Click", Dialogs.File(WriteFile("ug.xml", "<export><dsobject/></export>"))));
             Assert.Equal("", Get<TextBox>("textboxUserAndGroup").Text);
+            Assert.False(Get<bool>("bUserGroupFileOpened"));
+
+            Assert.Equal(new[] { "The XML file you opened is not a valid Docushare Group and User file!" },
+                Run("btnUGOpen_Click", Dialogs.File(WriteFile("ug.xml", "not xml"))));
             Assert.False(Get<bool>("bUserGroupFileOpened"));
         }
 

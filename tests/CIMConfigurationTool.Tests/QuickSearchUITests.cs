@@ -73,5 +73,12 @@ namespace CIMConfigurationTool.Tests
             Assert.Equal(new[] { "You need open a DS Schema file before generate quick search UI file!" },
                 Run("buttonGenerateQuickSearchUI_Click"));
         }
+
+        [Fact]
+        public void ImportRefusesNonXmlFile()
+        {
+            Assert.Equal(new[] { "The XML file you opened is not a valid Docushare Quick Search UI file!" },
+                Run("buttonImportFCRUIFile_Click", Dialogs.File(WriteFile("ui.xml", "not xml"))));
+        }
     }
 }

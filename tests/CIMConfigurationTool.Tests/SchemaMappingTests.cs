@@ -62,12 +62,18 @@ namespace CIMConfigurationTool.Tests
         }
 
         [Fact]
-        public void OpenRefusesFileWithoutSchemaRoot()
+        public void OpenRefusesNonSchemaFiles()
         {
             Assert.Equal(new[] { "The XML file you opened is not a valid Docushare Schema file!" },
                 Run("buttonDSSchema_Click", Dialogs.File(WriteFile("other.xml", "<export><other/></export>"))));
             Assert.Equal(0, Map.Rows.Count);
             Assert.Equal("", Get<TextBox>("textboxDSSchema").Text);
+
+            Assert.Equal(new[] { "The XML file you opened is not a valid Docushare Schema file!" },
+                Run("buttonDSSchema_Click", Dialogs.File(WriteFile("other.xml", "not xml"))));
+            Assert.Equal(new[] { "The Docushare Schema file you opened does not contain Document Class!" },
+                Run("buttonDSSchema_Click", Dialogs.File(WriteFile("other.xml", Schema.Replace("'Document' base", "'Memo' base")))));
+            Assert.False(Get<bool>("bSchemaFileOpened"));
         }
 
         [Fact]
