@@ -23,17 +23,13 @@ namespace CIMConfigurationTool
             {
                 xdoc.Load(strTransformationFileName);
                 XmlNode nodeRoot = xdoc.DocumentElement;
-                string strXPath = strXPathACLTemplate;
-                XmlNode nodeACLTemplate = nodeRoot.SelectSingleNode(strXPath);
+                XmlNode nodeACLTemplate = nodeRoot.SelectSingleNode(strXPathACLTemplate);
                 if (nodeACLTemplate == null)
                 {
-                    XmlElement elementACLTemplate;
-                    elementACLTemplate = xdoc.CreateElement(csvACLTemplate);
+                    XmlElement elementACLTemplate = xdoc.CreateElement(csvACLTemplate);
                     nodeIngesterSetup = nodeRoot.AppendChild(elementACLTemplate);
 
-                    XmlElement elementACLGroups;
-                    elementACLGroups = null;
-                    elementACLGroups = xdoc.CreateElement(csvACLGroups);
+                    XmlElement elementACLGroups = xdoc.CreateElement(csvACLGroups);
                     XmlNode attACLGroupsServerID = xdoc.CreateNode(XmlNodeType.Attribute, csvACLGroupsAttributeServerID, "");
                     attACLGroupsServerID.Value = strServerID;
                     elementACLGroups.Attributes.SetNamedItem(attACLGroupsServerID);
@@ -55,9 +51,7 @@ namespace CIMConfigurationTool
                         }
                     }
 
-                    XmlElement elementACLGroups;
-                    elementACLGroups = null;
-                    elementACLGroups = xdoc.CreateElement(csvACLGroups);
+                    XmlElement elementACLGroups = xdoc.CreateElement(csvACLGroups);
                     XmlNode attACLGroupsServerID = xdoc.CreateNode(XmlNodeType.Attribute, csvACLGroupsAttributeServerID, "");
                     attACLGroupsServerID.Value = strServerID;
                     elementACLGroups.Attributes.SetNamedItem(attACLGroupsServerID);
@@ -72,9 +66,7 @@ namespace CIMConfigurationTool
             // per principal under it.
             for (int index = 0; index < Program.arrayListACLPlaceHolder.Count; index++)
             {
-                XmlElement elementEntries;
-                elementEntries = null;
-                elementEntries = xdoc.CreateElement(csvACLGroup);
+                XmlElement elementEntries = xdoc.CreateElement(csvACLGroup);
                 XmlNode attName = xdoc.CreateNode(XmlNodeType.Attribute, csvACLGroupsAttributeName, "");
                 attName.Value = ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[index]).strACLPlaceHolderName;
                 elementEntries.Attributes.SetNamedItem(attName);
@@ -82,15 +74,13 @@ namespace CIMConfigurationTool
 
                 // append child nodes "entry"
                 Program.EachACLPlaceHolderStructure ACLPlaceHolderItem = (Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[index];
-                XmlElement elementCurrentACLEntry = null;
-                XmlNode nodeCurrentACLEntry = null;
-                
+
                 // The per-principal lists are read in parallel by index2, with the name list as
                 // the bound. Every other list used here must hold at least as many items as
                 // arrayListACLElementName.
                 for (int index2 = 0; index2 < ACLPlaceHolderItem.arrayListACLElementName.Count; index2++)
                 {
-                    elementCurrentACLEntry = xdoc.CreateElement(csvACLEntry);
+                    XmlElement elementCurrentACLEntry = xdoc.CreateElement(csvACLEntry);
                     XmlNode attPrinciple = xdoc.CreateNode(XmlNodeType.Attribute, csvPrincipal, "");
                     attPrinciple.Value = ACLPlaceHolderItem.arrayListACLElementUserOrGroupHandle[index2].ToString();
                     elementCurrentACLEntry.Attributes.SetNamedItem(attPrinciple);
@@ -160,7 +150,7 @@ namespace CIMConfigurationTool
                     attManage.Value = System.Convert.ToInt32(ACLPlaceHolderItem.arrayListACLElementManage[index2]).ToString();
                     elementCurrentACLEntry.Attributes.SetNamedItem(attManage);
 
-                    nodeCurrentACLEntry = nodeEntries.AppendChild(elementCurrentACLEntry);
+                    nodeEntries.AppendChild(elementCurrentACLEntry);
                 }
             }
 
@@ -316,7 +306,7 @@ namespace CIMConfigurationTool
                 string strXPathDocType = strXPathDocument + "[@docType='" + strDocTypeValue + "']";
                 XmlNodeList nodeListDocType = nodeCSVTransRoot.SelectNodes(strXPathDocType);
                 // if found one, should need delete it and add a new one
-                if(nodeListDocType.Count > 0 && nodeListDocType.Count == 1)
+                if(nodeListDocType.Count == 1)
                 {
                     // The old element is removed only when exactly one match exists. The new
                     // element is then appended after whatever remains.
@@ -325,8 +315,7 @@ namespace CIMConfigurationTool
                         existedNodeDocType.ParentNode.RemoveChild(existedNodeDocType);
                     }
                 }
-                XmlElement elementDocType;
-                elementDocType = xmlDoc.CreateElement(csvDocument);
+                XmlElement elementDocType = xmlDoc.CreateElement(csvDocument);
                 XmlNode attAttriabuteName = xmlDoc.CreateNode(XmlNodeType.Attribute, "docType", "");
                 attAttriabuteName.Value = strDocTypeValue;
                 elementDocType.Attributes.SetNamedItem(attAttriabuteName);
@@ -341,16 +330,13 @@ namespace CIMConfigurationTool
                 // The declaration must be the first child, ahead of the root element.
                 xmlDoc.AppendChild(xmlDecl);                 
 
-                XmlElement rootElement;
-                rootElement = xmlDoc.CreateElement(csvTransformationRoot);
+                XmlElement rootElement = xmlDoc.CreateElement(csvTransformationRoot);
                 XmlNode nodeRoot = xmlDoc.AppendChild(rootElement);
 
-                XmlElement CSVTransRootElement;
-                CSVTransRootElement = xmlDoc.CreateElement(csvTransform);
+                XmlElement CSVTransRootElement = xmlDoc.CreateElement(csvTransform);
                 nodeCSVTransRoot = nodeRoot.AppendChild(CSVTransRootElement);
 
-                XmlElement docTypeElement;
-                docTypeElement = xmlDoc.CreateElement(csvDocument);
+                XmlElement docTypeElement = xmlDoc.CreateElement(csvDocument);
                 XmlNode attAttriabuteName = xmlDoc.CreateNode(XmlNodeType.Attribute, "docType", "");
                 attAttriabuteName.Value = strDocTypeValue;
                 docTypeElement.Attributes.SetNamedItem(attAttriabuteName);
@@ -462,15 +448,14 @@ namespace CIMConfigurationTool
                 }
 
                 XmlNode nodeCSVCollection = xmlDoc.CreateElement(collectionTitle);
-                nodeCSVCollection.InnerText = nodeEachPathPart.Text.ToString();
+                nodeCSVCollection.InnerText = nodeEachPathPart.Text;
                 XmlNode attUseCSVFieldEachLevel = xmlDoc.CreateNode(XmlNodeType.Attribute, useCSVField, "");
                 attUseCSVFieldEachLevel.Value = strAttributeUseCSVFieldTure;
                 nodeCSVCollection.Attributes.SetNamedItem(attUseCSVFieldEachLevel);
 
-                bool bChecked = nodeEachPathPart.Checked;
                 // A checked node gets a quoteEntity attribute set to the same true value used for
                 // useCSVField.
-                if (bChecked)
+                if (nodeEachPathPart.Checked)
                 {
                     XmlNode attQuoteEntity = xmlDoc.CreateNode(XmlNodeType.Attribute, "quoteEntity", "");
                     attQuoteEntity.Value = strAttributeUseCSVFieldTure;
@@ -517,23 +502,17 @@ namespace CIMConfigurationTool
 
             for (int indexPropertyToACLRoot = 0; indexPropertyToACLRoot < dataGridViewMap.Rows.Count; indexPropertyToACLRoot++)
             {
-                XmlElement elementPropertyToACLRoot;
-                elementPropertyToACLRoot = null;
-                XmlElement elementValueItem;
-                elementValueItem = null;
-                XmlNode nodePropertyToACL = null;
-
                 // Only rows that are mapped to a field and whose type equals stringmenu get a
                 // property-to-ACL element.
                 if (dataGridViewMap.Rows[indexPropertyToACLRoot].Cells["columnIndexFields"].Value.ToString() != "" &&
                     dataGridViewMap.Rows[indexPropertyToACLRoot].Cells["columnType"].Value.ToString() == stringmenu)
                 {
 
-                    elementPropertyToACLRoot = xmlDoc.CreateElement(dsProp);
+                    XmlElement elementPropertyToACLRoot = xmlDoc.CreateElement(dsProp);
                     XmlNode attName = xmlDoc.CreateNode(XmlNodeType.Attribute, strAttributeName, "");
                     attName.Value = dataGridViewMap.Rows[indexPropertyToACLRoot].Cells["columnPropertyName"].Value.ToString();
                     elementPropertyToACLRoot.Attributes.SetNamedItem(attName);
-                    nodePropertyToACL = nodePropertyToACLRoot.AppendChild(elementPropertyToACLRoot);
+                    XmlNode nodePropertyToACL = nodePropertyToACLRoot.AppendChild(elementPropertyToACLRoot);
 
                     string strCustomProperties = dataGridViewMap.Rows[indexPropertyToACLRoot].Cells["columnCustomProperties"].Value.ToString();
                     // An empty custom-properties cell leaves the property element with no items.
@@ -548,13 +527,11 @@ namespace CIMConfigurationTool
                             && strValuesCP.Length > 0 && strDescriptionsCP.Length > 0
                             && strValuesCP.Length == strDescriptionsCP.Length)
                         {
-                            elementValueItem = null;
-
                             // Values and descriptions are paired by position, so "a;b|x;y" gives
                             // the items (a, x) and (b, y).
                             for (int indexCSV = 0; indexCSV < strValuesCP.Length; indexCSV++)
                             {
-                                elementValueItem = xmlDoc.CreateElement(dsPropItem);
+                                XmlElement elementValueItem = xmlDoc.CreateElement(dsPropItem);
                                 XmlNode attValue = xmlDoc.CreateNode(XmlNodeType.Attribute, strAttributeValue, "");
                                 attValue.Value = strValuesCP[indexCSV];
                                 elementValueItem.Attributes.SetNamedItem(attValue);
@@ -569,18 +546,14 @@ namespace CIMConfigurationTool
                 }
             }
 
-            XmlElement elementCSVACLMapping;
-            elementCSVACLMapping = xmlDoc.CreateElement(csvACLMapping);
+            XmlElement elementCSVACLMapping = xmlDoc.CreateElement(csvACLMapping);
             XmlNode nodeCSVACLMapping = nodeDocType.AppendChild(elementCSVACLMapping);
-
-            XmlNode nodeEachCollecitonACLPlaceHolderRoot = null;
 
             foreach (TreeNode nodeEachPathPart in flattendTree)
             {
                 if (nodeEachPathPart.Level == 0)
                     continue;
-                XmlElement elementEachCollection;
-                elementEachCollection = xmlDoc.CreateElement(csvCollection);
+                XmlElement elementEachCollection = xmlDoc.CreateElement(csvCollection);
                 XmlNode attCollectionLevel = xmlDoc.CreateNode(XmlNodeType.Attribute, csvCollectionLevel, "");
                 // Each collection element records its tree level, starting at 1 because level 0 is
                 // skipped.
@@ -593,7 +566,7 @@ namespace CIMConfigurationTool
                 attCollectionACLPlaceHolder.Value = arrayColHirachiesNodeACL[nodeEachPathPart.Level - 1].ToString();
                 elementEachCollection.Attributes.SetNamedItem(attCollectionACLPlaceHolder);
 
-                nodeEachCollecitonACLPlaceHolderRoot = nodeCSVACLMapping.AppendChild(elementEachCollection);
+                nodeCSVACLMapping.AppendChild(elementEachCollection);
             }
 
         }
@@ -715,88 +688,73 @@ namespace CIMConfigurationTool
                 XmlDeclaration xmlDecl = xmlDoc.CreateXmlDeclaration("1.0", "utf-8", null);
                 xmlDoc.AppendChild(xmlDecl);
 
-                XmlElement rootElement;
-                rootElement = xmlDoc.CreateElement(is_imagestore);
+                XmlElement rootElement = xmlDoc.CreateElement(is_imagestore);
                 nodeSTIARoot = xmlDoc.AppendChild(rootElement);
 
-                XmlElement GeneralRootElement;
-                GeneralRootElement = xmlDoc.CreateElement(is_description);
-                XmlNode nodeDesc = nodeSTIARoot.AppendChild(GeneralRootElement);
+                XmlElement descriptionElement = xmlDoc.CreateElement(is_description);
+                XmlNode nodeDesc = nodeSTIARoot.AppendChild(descriptionElement);
 
-                XmlElement descToolElement;
-                descToolElement = xmlDoc.CreateElement(is_descriptiontool);
+                XmlElement descToolElement = xmlDoc.CreateElement(is_descriptiontool);
                 descToolElement.InnerText = strToolName;
                 nodeDesc.AppendChild(descToolElement);
                 
-                XmlElement descAuthorElement;
-                descAuthorElement = xmlDoc.CreateElement(is_descriptionauthor);
+                XmlElement descAuthorElement = xmlDoc.CreateElement(is_descriptionauthor);
                 // The author is taken from strUserNameInReg.
                 descAuthorElement.InnerText = strUserNameInReg;
                 nodeDesc.AppendChild(descAuthorElement);
 
-                XmlElement descCreatedElement;
-                descCreatedElement = xmlDoc.CreateElement(is_descriptioncreated);
+                XmlElement descCreatedElement = xmlDoc.CreateElement(is_descriptioncreated);
                 // The "F" format gives the full date and time pattern of the current culture.
                 descCreatedElement.InnerText = DateTime.Now.ToString("F");
                 nodeDesc.AppendChild(descCreatedElement);
 
-                XmlElement Page1RootElement;
-                Page1RootElement = xmlDoc.CreateElement(is_pages);
+                XmlElement pagesElement = xmlDoc.CreateElement(is_pages);
                 // The pages are created in the order search, viewer, editor. An existing file is
                 // later read back by child position 0, 1 and 2, so this order must not change.
-                nodePages = nodeSTIARoot.AppendChild(Page1RootElement);
+                nodePages = nodeSTIARoot.AppendChild(pagesElement);
 
-                XmlElement doctypeElement;
-                doctypeElement = xmlDoc.CreateElement(is_page);
+                XmlElement page1Element = xmlDoc.CreateElement(is_page);
                 XmlNode attAttriabuteName = xmlDoc.CreateNode(XmlNodeType.Attribute, is_pagename, "");
                 attAttriabuteName.Value = is_searchpage;
-                doctypeElement.Attributes.SetNamedItem(attAttriabuteName);
-                nodePage1 = nodePages.AppendChild(doctypeElement);
+                page1Element.Attributes.SetNamedItem(attAttriabuteName);
+                nodePage1 = nodePages.AppendChild(page1Element);
 
-                XmlElement docTypesElement;
-                docTypesElement = xmlDoc.CreateElement(is_classes);
+                XmlElement docTypesElement = xmlDoc.CreateElement(is_classes);
                 nodeDocTypes1 = nodePage1.AppendChild(docTypesElement);
 
-                XmlElement eachDocTypeElement;
-                eachDocTypeElement = xmlDoc.CreateElement(is_class);
+                XmlElement eachDocTypeElement = xmlDoc.CreateElement(is_class);
                 XmlNode attAttriabuteName2 = xmlDoc.CreateNode(XmlNodeType.Attribute, is_classname, "");
                 attAttriabuteName2.Value = strDocTypeValue;
                 eachDocTypeElement.Attributes.SetNamedItem(attAttriabuteName2);
                 nodeDocType1 = nodeDocTypes1.AppendChild(eachDocTypeElement);
 
                 //page2
-                XmlElement doctype2Element;
-                doctype2Element = xmlDoc.CreateElement(is_page);
+                XmlElement page2Element = xmlDoc.CreateElement(is_page);
                 XmlNode attAttriabuteName3 = xmlDoc.CreateNode(XmlNodeType.Attribute, is_pagename, "");
                 attAttriabuteName3.Value = is_docviewerpage;
-                doctype2Element.Attributes.SetNamedItem(attAttriabuteName3);
-                nodePage2 = nodePages.AppendChild(doctype2Element);
+                page2Element.Attributes.SetNamedItem(attAttriabuteName3);
+                nodePage2 = nodePages.AppendChild(page2Element);
 
-                XmlElement docTypes2Element;
-                docTypes2Element = xmlDoc.CreateElement(is_classes);
+                XmlElement docTypes2Element = xmlDoc.CreateElement(is_classes);
                 nodeDocTypes2 = nodePage2.AppendChild(docTypes2Element);
 
-                XmlElement eachDoc2TypeElement;
-                eachDoc2TypeElement = xmlDoc.CreateElement(is_class);
+                XmlElement eachDoc2TypeElement = xmlDoc.CreateElement(is_class);
                 XmlNode attAttriabuteName4 = xmlDoc.CreateNode(XmlNodeType.Attribute, is_classname, "");
                 attAttriabuteName4.Value = strDocTypeValue;
                 eachDoc2TypeElement.Attributes.SetNamedItem(attAttriabuteName4);
                 nodeDocType2 = nodeDocTypes2.AppendChild(eachDoc2TypeElement);
 
                 //page3
-                XmlElement doctype3Element;
-                doctype3Element = xmlDoc.CreateElement(is_page);
+                XmlElement page3Element = xmlDoc.CreateElement(is_page);
                 XmlNode attAttriabuteName5 = xmlDoc.CreateNode(XmlNodeType.Attribute, is_pagename, "");
                 attAttriabuteName5.Value = is_doceditorpage;
-                doctype3Element.Attributes.SetNamedItem(attAttriabuteName5);
-                nodePage3 = nodePages.AppendChild(doctype3Element);
+                page3Element.Attributes.SetNamedItem(attAttriabuteName5);
+                nodePage3 = nodePages.AppendChild(page3Element);
 
-                XmlElement docTypes3Element;
-                docTypes3Element = xmlDoc.CreateElement(is_classes);
+                XmlElement docTypes3Element = xmlDoc.CreateElement(is_classes);
                 nodeDocTypes3 = nodePage3.AppendChild(docTypes3Element);
 
-                XmlElement eachDoc3TypeElement;
-                eachDoc3TypeElement = xmlDoc.CreateElement(is_class);
+                XmlElement eachDoc3TypeElement = xmlDoc.CreateElement(is_class);
                 XmlNode attAttriabuteName6 = xmlDoc.CreateNode(XmlNodeType.Attribute, is_classname, "");
                 attAttriabuteName6.Value = strDocTypeValue;
                 eachDoc3TypeElement.Attributes.SetNamedItem(attAttriabuteName6);
@@ -969,15 +927,14 @@ namespace CIMConfigurationTool
             int nFileNameFieldPosition = -1;
             for (int indexCSVField = 0; indexCSVField < strArrayCSVField.Length; indexCSVField++)
             {
-                string stringItemInCSVField = strArrayCSVField[indexCSVField].ToString();
+                string stringItemInCSVField = strArrayCSVField[indexCSVField];
 
                 // remove the 'Paragraph double quote' using trim in case there is any string quated by " " like "Employee Name"
                 char[] charTrim = new char[] { '"' };
-                string strFieldInFirstLine = null;
                 // Whitespace is trimmed before the quotes, so  "Employee Name"  becomes Employee
                 // Name. Only leading and trailing quotes are removed; quotes inside the text stay.
                 stringItemInCSVField = stringItemInCSVField.Trim();
-                strFieldInFirstLine = stringItemInCSVField.TrimStart(charTrim);
+                string strFieldInFirstLine = stringItemInCSVField.TrimStart(charTrim);
                 strFieldInFirstLine = strFieldInFirstLine.TrimEnd(charTrim);
 
                 if (strFieldInFirstLine.Equals(strReservedFileName))
