@@ -30,7 +30,7 @@ namespace CIMConfigurationTool{
 				return;
 
 			//modify at 10/27/2006
-			string strFileSuffix = stringCSVTemplateFileName.Substring(stringCSVTemplateFileName.LastIndexOf('.') + 1).ToUpper().ToString();
+			string strFileSuffix = stringCSVTemplateFileName.Substring(stringCSVTemplateFileName.LastIndexOf('.') + 1).ToUpper();
 			// The extension check ignores case. With no '.', LastIndexOf returns -1 and the whole
 			// name is compared, which fails unless the name is "csv".
 			if(!strFileSuffix.Equals("CSV"))
@@ -78,20 +78,14 @@ namespace CIMConfigurationTool{
 						return;
 					}
 
-					int indexrownum = 1;				
 					char[] charsToTrim = {'\"'};
-					string stringTemp = "";
-					string stringResultName = "";
 
 					foreach(string columnValue in stringcolumns) 
 				    {
-						stringTemp = "";
-						stringResultName = "";
-						stringTemp = columnValue;
-						stringTemp = stringTemp.Trim();
+						string stringTemp = columnValue.Trim();
 						// Whitespace is trimmed first, then the surrounding quotes. For example, `
 						// "Title" ` becomes `Title`, while quotes inside the name are kept.
-						stringResultName = stringTemp.TrimStart(charsToTrim);
+						string stringResultName = stringTemp.TrimStart(charsToTrim);
 						stringResultName = stringResultName.TrimEnd(charsToTrim);
 
 						DataGridViewRow row = new DataGridViewRow();
@@ -121,7 +115,6 @@ namespace CIMConfigurationTool{
 
 						row.Cells.Add(dataGridViewCell2);
 						datagridviewCSVField.Rows.Add(row);		
-						indexrownum = indexrownum + 1;
 					}
 
 					bCSVFileOpened = true;
@@ -135,7 +128,6 @@ namespace CIMConfigurationTool{
 			datagridviewCSVField.Columns[0].Width = datagridviewCSVField.Columns[0].Width - 1;
 			datagridviewCSVField.Refresh();
 
-			//Create a code to set the visibility of checkbox column 
 			SetRelatedUIControlState(bCSVFileOpened, bSchemaFileOpened, bUserGroupFileOpened);
 		}
 
@@ -154,7 +146,6 @@ namespace CIMConfigurationTool{
 			row.Cells.Add(dataGridViewCell2);
 			datagridviewCSVField.Rows.Add(row);
 
-			//Create a code to set the visibility of checkbox column 
 			SetRelatedUIControlState(bCSVFileOpened, bSchemaFileOpened, bUserGroupFileOpened);
 		}
 
@@ -181,7 +172,6 @@ namespace CIMConfigurationTool{
 				{
 					MessageBox.Show("Please select a item before delete it");
 				}
-				//Create a code to set the visibility of checkbox column 
 				SetRelatedUIControlState(bCSVFileOpened, bSchemaFileOpened, bUserGroupFileOpened);
 			}
 		}
@@ -203,7 +193,6 @@ namespace CIMConfigurationTool{
 				SaveNewCSVTemplateFile(strSaveFilePath);
 			}
 
-			//Create a code to set the visibility of checkbox column 
 			SetRelatedUIControlState(bCSVFileOpened, bSchemaFileOpened, bUserGroupFileOpened);
 		}
 
@@ -298,18 +287,14 @@ namespace CIMConfigurationTool{
 				return bReturn;
 			}
 
-			XmlNodeList properties = null;
-
 			comboboxDSClassName.Items.Clear();
 
 			arrayListDSDocumentAndCloneClassProperties.Clear();
 
 			foreach(XmlNode node in list )
 			{
-				EachDSElementStructure eachclassprops;
-				string nameofClassName;
-				eachclassprops = new EachDSElementStructure();
-				nameofClassName = node.Attributes["classname"].Value.ToString(); 
+				EachDSElementStructure eachclassprops = new EachDSElementStructure();
+				string nameofClassName = node.Attributes["classname"].Value; 
 				eachclassprops.strDSClassName = nameofClassName;
 				eachclassprops.arrayListPropertiesType = new ArrayList();
 				eachclassprops.arrayListPropertiesName = new ArrayList();
@@ -326,57 +311,54 @@ namespace CIMConfigurationTool{
 				// this node.
 				string xpath= "//schema_prop[@className='"+nameofClassName+"']";
 
-				properties = node.SelectNodes(xpath);
+				XmlNodeList properties = node.SelectNodes(xpath);
 				foreach(XmlNode childProp in properties)
 				{
 					XmlNode visiblenode = childProp.Attributes.GetNamedItem("visible");
 					// Every schema_prop is expected to carry the visible, system, required, type,
 					// name and readOnly attributes. Their values are compared case-insensitively
 					// with "true" or "false".
-					if(visiblenode.Value.ToString().ToLower().Equals("true"))
+					if(visiblenode.Value.ToLower().Equals("true"))
 					{
 						XmlNode systemnode = childProp.Attributes.GetNamedItem("system");
 						XmlNode requirednode = childProp.Attributes.GetNamedItem("required");
 
 						//System Property will not be in the Property File!
-						if(systemnode.Value.ToString().ToLower().Equals("false"))
+						if(systemnode.Value.ToLower().Equals("false"))
 						{
 							XmlNode attributetypenode = childProp.Attributes.GetNamedItem("type");
-							eachclassprops.arrayListPropertiesType.Add(attributetypenode.Value.ToString());
+							eachclassprops.arrayListPropertiesType.Add(attributetypenode.Value);
 
 							XmlNode attributenode = childProp.Attributes.GetNamedItem("name");
-							eachclassprops.arrayListPropertiesName.Add(attributenode.Value.ToString());  
+							eachclassprops.arrayListPropertiesName.Add(attributenode.Value);  
 
 							XmlNode childpropdefaultvalue = childProp.Attributes.GetNamedItem("defaultValue");
 							// A star marks a property as required, but only when it has no
 							// defaultValue. A required property with a default is not forced on
 							// the user.
-							if(requirednode.Value.ToString().ToLower().Equals("true") && childpropdefaultvalue==null)
+							if(requirednode.Value.ToLower().Equals("true") && childpropdefaultvalue==null)
 								eachclassprops.arrayListPropertiesRequired.Add(strStar);
 							else
 								eachclassprops.arrayListPropertiesRequired.Add(strSpace);
 						
 							XmlNode attributereadonly = childProp.Attributes.GetNamedItem("readOnly");
-							eachclassprops.arrayListPropertiesReadOnly.Add(attributereadonly.Value.ToString());
+							eachclassprops.arrayListPropertiesReadOnly.Add(attributereadonly.Value);
 
-							eachclassprops.arrayListPropertiesSystem.Add(systemnode.Value.ToString());
+							eachclassprops.arrayListPropertiesSystem.Add(systemnode.Value);
 
 							// Only properties of the menu type collect their menu entries.
 							// arrayListMenus is therefore indexed separately from the property
 							// lists and is matched by name later.
-							if(attributetypenode.Value.ToString()== dspropertytype)  //Type=Menu
+							if(attributetypenode.Value== dspropertytype)  //Type=Menu
 							{
-								EachMenuPopertyStructure eachMenuItems;
-								eachMenuItems = new EachMenuPopertyStructure();
-								eachMenuItems.strMenuName = attributenode.Value.ToString();
-								string xpathSchemaMenu = schemamenunode;
-								XmlNodeList menuitems = childProp.SelectNodes(xpathSchemaMenu);
+								EachMenuPopertyStructure eachMenuItems = new EachMenuPopertyStructure();
+								eachMenuItems.strMenuName = attributenode.Value;
+								XmlNodeList menuitems = childProp.SelectNodes(schemamenunode);
 								eachMenuItems.arrayListMenuEntries = new ArrayList();
 
-								foreach(object obj in menuitems)
+								foreach(XmlNode menunode in menuitems)
 								{
-									XmlNode menunode = (XmlNode)obj;
-									string menuitemvalue = menunode.Attributes.GetNamedItem("name").Value.ToString();						
+									string menuitemvalue = menunode.Attributes.GetNamedItem("name").Value;						
 									eachMenuItems.arrayListMenuEntries.Add(menuitemvalue);
 								}
 
@@ -387,39 +369,36 @@ namespace CIMConfigurationTool{
 						else
 						{
 							XmlNode childpropdefaultvalue = childProp.Attributes.GetNamedItem("defaultValue");
-							if(requirednode.Value.ToString().ToLower().Equals("true") && childpropdefaultvalue==null)
+							if(requirednode.Value.ToLower().Equals("true") && childpropdefaultvalue==null)
 							{
 								XmlNode attributetypenode = childProp.Attributes.GetNamedItem("type");
-								eachclassprops.arrayListPropertiesType.Add(attributetypenode.Value.ToString());
+								eachclassprops.arrayListPropertiesType.Add(attributetypenode.Value);
 
 								XmlNode attributenode = childProp.Attributes.GetNamedItem("name");
-								eachclassprops.arrayListPropertiesName.Add(attributenode.Value.ToString());  
+								eachclassprops.arrayListPropertiesName.Add(attributenode.Value);  
 
 								//if required = true and defaultvalue does not exit
 								XmlNode attributereadonly = childProp.Attributes.GetNamedItem("readOnly");
 
-								if(requirednode.Value.ToString().ToLower().Equals("true") && childpropdefaultvalue==null)
+								if(requirednode.Value.ToLower().Equals("true") && childpropdefaultvalue==null)
 									eachclassprops.arrayListPropertiesRequired.Add(strStar);
 								else
 									eachclassprops.arrayListPropertiesRequired.Add(strSpace);
 
-								eachclassprops.arrayListPropertiesReadOnly.Add(attributereadonly.Value.ToString());
+								eachclassprops.arrayListPropertiesReadOnly.Add(attributereadonly.Value);
 
-								eachclassprops.arrayListPropertiesSystem.Add(systemnode.Value.ToString());
+								eachclassprops.arrayListPropertiesSystem.Add(systemnode.Value);
 
-								if(attributetypenode.Value.ToString()== dspropertytype)  //Type=Menu
+								if(attributetypenode.Value== dspropertytype)  //Type=Menu
 								{
-									EachMenuPopertyStructure eachMenuItems;
-									eachMenuItems = new EachMenuPopertyStructure();
-									eachMenuItems.strMenuName = attributenode.Value.ToString();
-									string xpathSchemaMenu = schemamenunode;
-									XmlNodeList menuitems = childProp.SelectNodes(xpathSchemaMenu);
+									EachMenuPopertyStructure eachMenuItems = new EachMenuPopertyStructure();
+									eachMenuItems.strMenuName = attributenode.Value;
+									XmlNodeList menuitems = childProp.SelectNodes(schemamenunode);
 									eachMenuItems.arrayListMenuEntries = new ArrayList();
 
-									foreach(object obj in menuitems)
+									foreach(XmlNode menunode in menuitems)
 									{
-										XmlNode menunode = (XmlNode)obj;
-										string menuitemvalue = menunode.Attributes.GetNamedItem("name").Value.ToString();						
+										string menuitemvalue = menunode.Attributes.GetNamedItem("name").Value;						
 										eachMenuItems.arrayListMenuEntries.Add(menuitemvalue);
 									}
 
@@ -484,7 +463,7 @@ namespace CIMConfigurationTool{
 				dataGridViewMap.Rows[i].Cells["columnIndexFields"].Value = "";
 						
 				string sPropertyName = eachProp.arrayListPropertiesName[i].ToString();
-				dataGridViewMap.Rows[i].Cells["columnPropertyName"].Value = eachProp.arrayListPropertiesName[i].ToString();
+				dataGridViewMap.Rows[i].Cells["columnPropertyName"].Value = sPropertyName;
 
 				string stringPropertyType = GetDSProptyTypeDefinitionString(eachProp.arrayListPropertiesType[i].ToString());
 				dataGridViewMap.Rows[i].Cells["columnType"].Value= stringPropertyType;
@@ -620,7 +599,7 @@ namespace CIMConfigurationTool{
 					dataGridViewMap.Rows[iSystemPropRelativeLocation].Cells["columnType"].Value= node.Attributes["type"].Value;
 					// The attributes "required" and "system" are read without a null check, so
 					// every node that passes the check above must have them.
-					string strRequired = node.Attributes["required"].Value.ToString().ToLower();
+					string strRequired = node.Attributes["required"].Value.ToLower();
 					XmlNode defaultValueNode = node.Attributes.GetNamedItem("defaultValue");
 					if(strRequired.ToLower()=="true"  && defaultValueNode==null)
 						dataGridViewMap.Rows[iSystemPropRelativeLocation].Cells["columnRequire"].Value = true;
@@ -628,14 +607,14 @@ namespace CIMConfigurationTool{
 						dataGridViewMap.Rows[iSystemPropRelativeLocation].Cells["columnRequire"].Value = false;
 					dataGridViewMap.Rows[iSystemPropRelativeLocation].Cells["columnRequire"].ReadOnly = true;
 
-					string strSystem = node.Attributes["system"].Value.ToString().ToLower();
+					string strSystem = node.Attributes["system"].Value.ToLower();
 					if(strSystem.ToLower()=="true")
 						dataGridViewMap.Rows[iSystemPropRelativeLocation].Cells["columnSystem"].Value = true;
 					else
 						dataGridViewMap.Rows[iSystemPropRelativeLocation].Cells["columnSystem"].Value = false;
 					dataGridViewMap.Rows[iSystemPropRelativeLocation].Cells["columnSystem"].ReadOnly = true;
 
-					string strSystemReadOnly = node.Attributes["readOnly"].Value.ToString().ToLower(); 
+					string strSystemReadOnly = node.Attributes["readOnly"].Value.ToLower(); 
 					if(strSystemReadOnly.ToLower()=="true")
 						dataGridViewMap.Rows[iSystemPropRelativeLocation].Cells["columnDSPropertyReadOnly"].Value = true;
 					else
@@ -700,7 +679,6 @@ namespace CIMConfigurationTool{
 					dataGridViewMap.Rows.Clear();
 				}
 
-				//Create a code to set the visibility of checkbox column 
 				SetRelatedUIControlState(bCSVFileOpened, bSchemaFileOpened, bUserGroupFileOpened);
 			}
 		}
@@ -747,14 +725,14 @@ namespace CIMConfigurationTool{
 				else
 				{
 					int docushareindex = dataGridViewMap.SelectedCells[0].RowIndex;
-					int docushaecolumnindex = dataGridViewMap.SelectedCells[0].ColumnIndex;
+					int docusharecolumnindex = dataGridViewMap.SelectedCells[0].ColumnIndex;
 
 					if(docushareindex<0 || docushareindex>(dataGridViewMap.Rows.Count-1))
 						return ;
 
 					// The mapping applies only when the selected cell is in column 0 or column 1
 					// of the map grid.
-					if(docushaecolumnindex != 1 && docushaecolumnindex != 0)
+					if(docusharecolumnindex != 1 && docusharecolumnindex != 0)
 						return ;
 
 					// A property is refused only when it is both read-only and a system property.
@@ -784,7 +762,6 @@ namespace CIMConfigurationTool{
 					dataGridViewMap.Rows[docushareindex].Cells["columnIndexFields"].Value =datagridviewCSVField.Rows[rightIndexSelectedRow].Cells["columnFieldName"].Value.ToString();											
 					datagridviewCSVField.Rows[rightIndexSelectedRow].Cells["columnComments"].Value = strMappedComments;
 
-					//Create a code to set the visibility of checkbox column 
 					SetRelatedUIControlState(bCSVFileOpened, bSchemaFileOpened, bUserGroupFileOpened);
 				}
 			}
@@ -812,15 +789,12 @@ namespace CIMConfigurationTool{
 			}
 			dataGridViewMap.Rows[dsindexselectedrow].Cells["columnIndexFields"].Value = "";
 
-			//Create a code to set the visibility of checkbox column 
 			SetRelatedUIControlState(bCSVFileOpened, bSchemaFileOpened, bUserGroupFileOpened);
 		}
 
 
 		private void comboboxDSClassName_SelectionChangeCommitted(object sender, System.EventArgs e)
 		{
-			ComboBox cb = (ComboBox)sender;
-
 			// clear the checkall value
 			dgvColumnHeaderUseInSearchPage.CheckAll = false;
 			dgvColumnHeaderUseInSXSView.CheckAll = false;
@@ -844,7 +818,6 @@ namespace CIMConfigurationTool{
 
 		private void datagridviewCSVField_SelectionChanged(object sender, System.EventArgs e)
 		{
-			//Create a code to set the visibility of checkbox column 
 			SetRelatedUIControlState(bCSVFileOpened, bSchemaFileOpened, bUserGroupFileOpened);
 		}
 
@@ -864,9 +837,6 @@ namespace CIMConfigurationTool{
 		{
 			if (dataGridViewMap.IsCurrentCellDirty)
 			{
-				int rowindex = ((DataGridView)sender).CurrentCell.RowIndex;
-				int columnindex = ((DataGridView)sender).CurrentCell.ColumnIndex;
-				
 				// Committing at once makes checkbox and combo changes raise CellValueChanged right
 				// away, instead of only when the cell loses focus.
 				dataGridViewMap.CommitEdit(DataGridViewDataErrorContexts.Commit);
@@ -884,8 +854,8 @@ namespace CIMConfigurationTool{
 			// and any other type disables it.
 			if(dataGridViewMap.Columns[e.ColumnIndex].Name=="columnType")
 			{
-				DataGridViewTextBoxCell cell = (DataGridViewTextBoxCell) dataGridViewMap.Rows[e.RowIndex].Cells["columnType"]; 
-				if(cell.Value.ToString().Equals("Menu"))
+				DataGridViewCell cell = dataGridViewMap.Rows[e.RowIndex].Cells["columnType"]; 
+				if(cell.Value.ToString().Equals(stringmenu))
 				{	
 					DataGridViewDisableButtonCell buttoncell = (DataGridViewDisableButtonCell)dataGridViewMap.Rows[e.RowIndex].Cells["columnEditCustomeProperties"];
 					buttoncell.Enabled = true;
@@ -910,28 +880,26 @@ namespace CIMConfigurationTool{
 				string strValue = "";
 				if(dataGridViewMap.Rows[e.RowIndex].Cells["columnCustomProperties"].Value!=null)
 					strValue = dataGridViewMap.Rows[e.RowIndex].Cells["columnCustomProperties"].Value.ToString();
-				AddOrEditMenuProperties dialog = null;
 				string[] strDialogInValue = null;
 				string[] strDialogIshInheritsBoolean = null;
-				string[] arrayValue;
 				if(!strValue.Equals(""))
 				{
 					// The stored value has the form "items|inherits", and each part is a
 					// ';'-separated list. An empty value passes null arrays to the dialog so it
 					// starts with no entries.
-					arrayValue = strValue.Split('|');
-					strDialogInValue = arrayValue[0].Split(';');
-					strDialogIshInheritsBoolean = arrayValue[1].Split(';');
+					string[] arrayValue = strValue.Split(Program.charLine);
+					strDialogInValue = arrayValue[0].Split(Program.charSemiComma);
+					strDialogIshInheritsBoolean = arrayValue[1].Split(Program.charSemiComma);
 				}
 
-				dialog = new AddOrEditMenuProperties(strType, strPropertyName, strDialogInValue, strDialogIshInheritsBoolean);
+				AddOrEditMenuProperties dialog = new AddOrEditMenuProperties(strType, strPropertyName, strDialogInValue, strDialogIshInheritsBoolean);
 				dialog.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 
 				if(dialog.ShowDialog(this)==DialogResult.OK)
 				{	
 					// This writes back the same "items|inherits" layout that the splitting above
 					// expects.
-					string stringMenusItemssAndLabels = dialog.GetMenusItemsID()+"|"+dialog.GetMenusItemsLabel();
+					string stringMenusItemssAndLabels = dialog.GetMenusItemsID()+Program.strSplitterLine+dialog.GetMenusItemsLabel();
 					dataGridViewMap.Rows[e.RowIndex].Cells["columnCustomProperties"].Value = stringMenusItemssAndLabels;
 				}
 
@@ -943,7 +911,6 @@ namespace CIMConfigurationTool{
 
 		private void dataGridViewMap_SelectionChanged(object sender, System.EventArgs e)
 		{
-			//Create a code to set the visibility of checkbox column 
 			SetRelatedUIControlState(bCSVFileOpened, bSchemaFileOpened, bUserGroupFileOpened);
 		}
 
