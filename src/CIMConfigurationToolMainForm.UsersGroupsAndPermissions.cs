@@ -8,27 +8,25 @@ namespace CIMConfigurationTool
     {
         private void dataGridViewMap_ColumnHeaderMouseClick(object sender, System.Windows.Forms.DataGridViewCellMouseEventArgs e)
         {
-            int i;
-
             // Clicking a check-all header pushes that header's CheckAll state into every row of
             // the matching column. Clicks on other headers do nothing.
             if (dataGridViewMap.Columns[e.ColumnIndex].Name == "columnUseInSearchPage")
             {
-                for (i = 0; i < dataGridViewMap.Rows.Count; i++)
+                for (int i = 0; i < dataGridViewMap.Rows.Count; i++)
                 {
                     dataGridViewMap.Rows[i].Cells["columnUseInSearchPage"].Value = dgvColumnHeaderUseInSearchPage.CheckAll;
                 }
             }
             else if (dataGridViewMap.Columns[e.ColumnIndex].Name == "columnUseInSBSView")
             {
-                for (i = 0; i < dataGridViewMap.Rows.Count; i++)
+                for (int i = 0; i < dataGridViewMap.Rows.Count; i++)
                 {
                     dataGridViewMap.Rows[i].Cells["columnUseInSBSView"].Value = dgvColumnHeaderUseInSXSView.CheckAll;
                 }
             }
             else if (dataGridViewMap.Columns[e.ColumnIndex].Name == "columnUseInSBSEdit")
             {
-                for (i = 0; i < dataGridViewMap.Rows.Count; i++)
+                for (int i = 0; i < dataGridViewMap.Rows.Count; i++)
                 {
                     // Value.ToString() throws if a row has a null read-only value, so every row is
                     // expected to carry that cell filled in.
@@ -61,7 +59,6 @@ namespace CIMConfigurationTool
 
 
 
-        //Implement the method "buttonImportFCRUIFile_Click"
         private void buttonImportFCRUIFile_Click(object sender, System.EventArgs e)
         {
             string stringFCRUIFileName = null;
@@ -78,7 +75,6 @@ namespace CIMConfigurationTool
             }
             else
             {
-                stringFCRUIFileName = "";
                 return;
             }
 
@@ -102,9 +98,9 @@ namespace CIMConfigurationTool
             {
                 nodePages = root.SelectSingleNode("pages");
             }
-            catch (System.Xml.XPath.XPathException excetp)
+            catch (System.Xml.XPath.XPathException xpathe)
             {
-                MessageBox.Show(excetp.Message);
+                MessageBox.Show(xpathe.Message);
             }
 
 
@@ -192,7 +188,6 @@ namespace CIMConfigurationTool
 
 
 
-        //Implement the method "RetriveUsersAndGroups"
         private bool RetriveUsersAndGroups(string stringFileName)
         {
             bool isFileOperationSuccess = false;
@@ -210,13 +205,11 @@ namespace CIMConfigurationTool
                 return isFileOperationSuccess;
             }
             System.Xml.XmlNode root = xmlDocument.DocumentElement;
-            System.Xml.XmlNode nodeDocInfo = null;
 
 
             //Docushare Users and groups xml file has no version attribute in parent node. The version info is not critical now.
-            //DocInfo node and attributes
-            nodeDocInfo = root.SelectSingleNode("serverID");
-            if (nodeDocInfo == null)
+            System.Xml.XmlNode nodeServerID = root.SelectSingleNode("serverID");
+            if (nodeServerID == null)
             {
                 MessageBox.Show("The XML file you opened is not a valid Docushare Group and User file!");
                 textboxUserAndGroup.Text = "";
@@ -224,7 +217,7 @@ namespace CIMConfigurationTool
             }
 
             //Grab the serverID for future use.
-            if (nodeDocInfo.Name.Equals("serverID")) stringServerIDPersistent = nodeDocInfo.InnerText;
+            if (nodeServerID.Name.Equals("serverID")) stringServerIDPersistent = nodeServerID.InnerText;
 
 
             //Get all the nodes with node name "dsobject"
@@ -297,9 +290,9 @@ namespace CIMConfigurationTool
                                 {
                                     //It's the "username" tag
                                     // The handle is added with the name, so the two lists stay matched by position.
-                                    if (eachProp.InnerText.ToString() != "")
+                                    if (eachProp.InnerText != "")
                                     {
-                                        Program.arrayStringUsersList.Add(eachProp.InnerText.ToString());
+                                        Program.arrayStringUsersList.Add(eachProp.InnerText);
                                         Program.arrayStringUsersHandle.Add(eachDSObject.Attributes["handle"].Value);
                                     }
                                 }
@@ -324,9 +317,9 @@ namespace CIMConfigurationTool
                                 {
                                     //It's the "title" tag
                                     // The handle is added with the name, so the two lists stay matched by position.
-                                    if (eachProp.InnerText.ToString() != "")
+                                    if (eachProp.InnerText != "")
                                     {
-                                        Program.arrayStringGroupsList.Add(eachProp.InnerText.ToString());
+                                        Program.arrayStringGroupsList.Add(eachProp.InnerText);
                                         Program.arrayStringGroupsHandle.Add(eachDSObject.Attributes["handle"].Value);
                                     }
                                 }
@@ -364,13 +357,9 @@ namespace CIMConfigurationTool
             System.Xml.XmlNodeList nodeListBuiltInUsers = nodeBuiltInUsers.SelectNodes("//User");
             System.Xml.XmlNodeList nodeListBuiltInGroups = nodeBuiltInGroups.SelectNodes("//Group");
 
-            System.Xml.XmlNode nodeSingleUserOrGroup;
-
             //Loop through each Built-In user
-            foreach (object eachBuiltInUser in nodeListBuiltInUsers)
+            foreach (System.Xml.XmlNode nodeSingleUserOrGroup in nodeListBuiltInUsers)
             {
-                nodeSingleUserOrGroup = (System.Xml.XmlNode)eachBuiltInUser;
-
                 // Attributes must be exactly title then handle. Name and handle are added together
                 // only when they match, which keeps the two lists aligned.
                 if (nodeSingleUserOrGroup.Attributes.Count == 2 && nodeSingleUserOrGroup.Attributes[0].Name.Equals("title") && nodeSingleUserOrGroup.Attributes[1].Name.Equals("handle"))
@@ -381,10 +370,8 @@ namespace CIMConfigurationTool
             }
 
             //Loop through each Built-In group
-            foreach (object eachBuiltInGroup in nodeListBuiltInGroups)
+            foreach (System.Xml.XmlNode nodeSingleUserOrGroup in nodeListBuiltInGroups)
             {
-                nodeSingleUserOrGroup = (System.Xml.XmlNode)eachBuiltInGroup;
-
                 if (nodeSingleUserOrGroup.Attributes.Count == 2 && nodeSingleUserOrGroup.Attributes[0].Name.Equals("title") && nodeSingleUserOrGroup.Attributes[1].Name.Equals("handle"))
                 {
                     Program.arrayStringGroupsList.Add(nodeSingleUserOrGroup.Attributes["title"].Value);
@@ -500,25 +487,25 @@ namespace CIMConfigurationTool
                 for (int current_row_no = 0; current_row_no < Program.arrayListACLPlaceHolder.Count; current_row_no++)
                 {
                     //Determine if we should check the 
-                    string stringInheritReadProperties = "";
-                    string stringInheritReadContent = "";
-                    string stringInheritReadHistory = "";
-                    string stringInheritWriteProperties = "";
-                    string stringInheritWriteContent = "";
+                    string stringReadProperties = "";
+                    string stringReadContent = "";
+                    string stringReadHistory = "";
+                    string stringWriteProperties = "";
+                    string stringWriteContent = "";
 
                     for (int i = 0; i < ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementName.Count; i++)
                     {
                         // Values are compared as lower-cased strings, so a stored bool true
                         // becomes "true". Any other stored value counts as false.
-                        stringInheritReadProperties = ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementReadProperties[i].ToString().ToLower();
-                        stringInheritReadContent = ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementReadContent[i].ToString().ToLower();
-                        stringInheritReadHistory = ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementReadHistory[i].ToString().ToLower();
+                        stringReadProperties = ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementReadProperties[i].ToString().ToLower();
+                        stringReadContent = ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementReadContent[i].ToString().ToLower();
+                        stringReadHistory = ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementReadHistory[i].ToString().ToLower();
 
                         // Going from the detailed to the simple view, reader is set only when all
                         // three read bits are true, and writer only when both write bits are true.
                         // A partial set, such as read-content alone, becomes false and is written
                         // back to the stored Read list, so the partial detail is lost from Read.
-                        if (stringInheritReadProperties.Equals("true") && stringInheritReadContent.Equals("true") && stringInheritReadHistory.Equals("true"))
+                        if (stringReadProperties.Equals("true") && stringReadContent.Equals("true") && stringReadHistory.Equals("true"))
                         {
                             ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementRead[i] = true;
                         }
@@ -527,10 +514,10 @@ namespace CIMConfigurationTool
                             ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementRead[i] = false;
                         }
 
-                        stringInheritWriteProperties = ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementWriteProperties[i].ToString().ToLower();
-                        stringInheritWriteContent = ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementWriteContent[i].ToString().ToLower();
+                        stringWriteProperties = ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementWriteProperties[i].ToString().ToLower();
+                        stringWriteContent = ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementWriteContent[i].ToString().ToLower();
 
-                        if (stringInheritWriteProperties.Equals("true") && stringInheritWriteContent.Equals("true"))
+                        if (stringWriteProperties.Equals("true") && stringWriteContent.Equals("true"))
                         {
                             ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementWrite[i] = true;
                         }
@@ -560,17 +547,17 @@ namespace CIMConfigurationTool
                 // converted, over its own members; the selected one's members are then shown again.
                 for (int current_row_no = 0; current_row_no < Program.arrayListACLPlaceHolder.Count; current_row_no++)
                 {
-                    string stringInherit = "";
-                    string stringInheritMix = "";
+                    string stringRead = "";
+                    string stringWrite = "";
                     //Determine if we should check the 
                     for (int i = 0; i < ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementName.Count; i++)
                     {
                         // Going from the simple to the detailed view, the other way round, one
                         // Read flag sets or clears all three read bits, and one Write flag sets or
                         // clears both write bits. Any earlier partial detail is overwritten.
-                        stringInherit = ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementRead[i].ToString().ToLower();
+                        stringRead = ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementRead[i].ToString().ToLower();
 
-                        if (stringInherit.Equals("true"))
+                        if (stringRead.Equals("true"))
                         {
                             ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementReadProperties[i] = true;
                             ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementReadContent[i] = true;
@@ -584,9 +571,9 @@ namespace CIMConfigurationTool
                             ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementReadHistory[i] = false;
                         }
 
-                        stringInheritMix = ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementWrite[i].ToString().ToLower();
+                        stringWrite = ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementWrite[i].ToString().ToLower();
 
-                        if (stringInheritMix.Equals("true"))
+                        if (stringWrite.Equals("true"))
                         {
                             ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementWriteProperties[i] = true;
                             ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[current_row_no]).arrayListACLElementWriteContent[i] = true;
@@ -645,8 +632,7 @@ namespace CIMConfigurationTool
             }
 
 
-            UserAndGroupListSelector formUserAndGroupListSelector = null;
-            formUserAndGroupListSelector = new UserAndGroupListSelector();
+            UserAndGroupListSelector formUserAndGroupListSelector = new UserAndGroupListSelector();
             formUserAndGroupListSelector.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 
             if (formUserAndGroupListSelector.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
@@ -664,11 +650,6 @@ namespace CIMConfigurationTool
                 }
 
                 //Add item(s) to the datagrid view dataGridViewUGMemberPermissions
-                string currentACLPlaceHolderName = dataGridViewACLPlaceHolderList.Rows[current_row_no].Cells["columnACLPlaceHolderItem"].Value.ToString();
-                Program.EachACLPlaceHolderStructure eachACLPlaceHolder;
-                eachACLPlaceHolder = new Program.EachACLPlaceHolderStructure();
-                eachACLPlaceHolder.strACLPlaceHolderName = currentACLPlaceHolderName;
-
                 for (int i = 0; i < stringSelectedUserAndGroup.Count; i++)
                 {
                     // Cells are added in the grid's column order: name, searchable, reader, writer,
@@ -736,11 +717,10 @@ namespace CIMConfigurationTool
                     //Find the corresponding handles and assign it to each, so that later on it can be easily transefered to XML
 
                     string stringCurrentHandle = null;
-                    int indexCurrentHandle = -1;
 
                     // The selector's item indexes must line up one for one with the selected
                     // names; entry i in both lists describes the same account.
-                    indexCurrentHandle = (int)iSelectedItemsIndex[i];
+                    int indexCurrentHandle = (int)iSelectedItemsIndex[i];
 
                     //Get the correct handle
                     if (iSelectedRadioBtn == 0)
@@ -790,10 +770,8 @@ namespace CIMConfigurationTool
 
             //First put the no into a list to sort 
             System.Collections.ArrayList iSelectedRowIndex = new System.Collections.ArrayList();
-            iSelectedRowIndex.Clear();
-            foreach (object eachRow in dataGridViewUGMemberPermissions.SelectedRows)
+            foreach (System.Windows.Forms.DataGridViewRow eachSelectedRow in dataGridViewUGMemberPermissions.SelectedRows)
             {
-                System.Windows.Forms.DataGridViewRow eachSelectedRow = (System.Windows.Forms.DataGridViewRow)eachRow;
                 iSelectedRowIndex.Add(eachSelectedRow.Index);
             }
 
@@ -802,9 +780,8 @@ namespace CIMConfigurationTool
             iSelectedRowIndex.Sort(); //Sort from small to big!
 
             int iCounter = 0;
-            foreach (object eachRow in dataGridViewUGMemberPermissions.SelectedRows)
+            foreach (System.Windows.Forms.DataGridViewRow eachSelectedRow in dataGridViewUGMemberPermissions.SelectedRows)
             {
-                System.Windows.Forms.DataGridViewRow eachSelectedRow = (System.Windows.Forms.DataGridViewRow)eachRow;
 
                 // SelectedRows is walked in its own order, but the parallel ACL lists are cut from
                 // the largest stored index down to the smallest, so each RemoveAt leaves the lower
