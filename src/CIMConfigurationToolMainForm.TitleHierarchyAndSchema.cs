@@ -91,8 +91,7 @@ namespace CIMConfigurationTool {
             // match the grid.
             String strItemValue = datagridviewDocumentTitle.Rows[iIndex].Cells["columnIndexFieldDT"].Value.ToString();
 
-            IndexFieldsListSelector hPopWindow = null;
-            hPopWindow = new IndexFieldsListSelector(strEDT, strItemValue, false, false, true, false);
+            IndexFieldsListSelector hPopWindow = new IndexFieldsListSelector(strEditDocumentTitleField, strItemValue, false, false, true, false);
 
             hPopWindow.StartPosition = FormStartPosition.CenterParent;
             DialogResult result = hPopWindow.ShowDialog(this);
@@ -108,8 +107,7 @@ namespace CIMConfigurationTool {
         }
 
         private void btnDTAdd_Click(object sender, System.EventArgs e) {
-            IndexFieldsListSelector hPopWindow = null;
-            hPopWindow = new IndexFieldsListSelector(strCDT, "", false, false, false, false);
+            IndexFieldsListSelector hPopWindow = new IndexFieldsListSelector(strAddDocumentTitleField, "", false, false, false, false);
 
             hPopWindow.StartPosition = FormStartPosition.CenterParent;
             DialogResult result = hPopWindow.ShowDialog(this);
@@ -153,8 +151,7 @@ namespace CIMConfigurationTool {
 
             String strItemValue = datagridviewDocumentTitle.Rows[iIndex].Cells["columnIndexFieldDT"].Value.ToString();
 
-            IndexFieldsListSelector hPopWindow = null;
-            hPopWindow = new IndexFieldsListSelector(strEDT, strItemValue, false, false, true, false);
+            IndexFieldsListSelector hPopWindow = new IndexFieldsListSelector(strEditDocumentTitleField, strItemValue, false, false, true, false);
 
             hPopWindow.StartPosition = FormStartPosition.CenterParent;
             DialogResult result = hPopWindow.ShowDialog(this);
@@ -171,8 +168,7 @@ namespace CIMConfigurationTool {
 
 
         private void buttonColHirachyAdd_Click(object sender, System.EventArgs e) {
-            IndexFieldsListSelector hPopWindow = null;
-            hPopWindow = new IndexFieldsListSelector(strCCH, "", true, false, false, false);
+            IndexFieldsListSelector hPopWindow = new IndexFieldsListSelector(strAddCollectionLevel, "", true, false, false, false);
 
             hPopWindow.StartPosition = FormStartPosition.CenterParent;
             DialogResult result = hPopWindow.ShowDialog(this);
@@ -214,7 +210,6 @@ namespace CIMConfigurationTool {
         private void buttonColHirachyRemove_Click(object sender, System.EventArgs e) {
             TreeNode hNode = treeviewCollectionHirachies.SelectedNode;
             int iLevel = hNode.Level;
-            int iNodeCount = treeviewCollectionHirachies.Nodes.Count;
 
             // The root (level 0) is never removed; only hierarchy levels under it are.
             if (iLevel > 0) {
@@ -239,8 +234,7 @@ namespace CIMConfigurationTool {
             string strItemValue = treeviewCollectionHirachies.SelectedNode.Text;
             bool bCheckedFlag = treeviewCollectionHirachies.SelectedNode.Checked;
 
-            IndexFieldsListSelector hPopWindow = null;
-            hPopWindow = new IndexFieldsListSelector(strECH, strItemValue, true, bCheckedFlag, true, true);
+            IndexFieldsListSelector hPopWindow = new IndexFieldsListSelector(strEditCollectionLevel, strItemValue, true, bCheckedFlag, true, true);
 
             hPopWindow.StartPosition = FormStartPosition.CenterParent;
             DialogResult result = hPopWindow.ShowDialog(this);
@@ -268,8 +262,7 @@ namespace CIMConfigurationTool {
         /// lists change only on OK.
         /// </summary>
         private void buttonCollectionHirachyACLAssign_Click(object sender, System.EventArgs e) {
-            AddOrEditCollectionHirachiesACL hPopWindow = null;
-            hPopWindow = new AddOrEditCollectionHirachiesACL(this.arrayColHirachiesNodeName, this.arrayColHirachiesNodeACL);
+            AddOrEditCollectionHirachiesACL hPopWindow = new AddOrEditCollectionHirachiesACL(this.arrayColHirachiesNodeName, this.arrayColHirachiesNodeACL);
 
             hPopWindow.StartPosition = FormStartPosition.CenterParent;
             DialogResult result = hPopWindow.ShowDialog(this);
@@ -296,7 +289,7 @@ namespace CIMConfigurationTool {
             for (int i=0; i < Program.arrayListACL.Count; i++) {
                 DataGridViewRow dataRow = new DataGridViewRow();
                 DataGridViewCell firstCell = new DataGridViewTextBoxCell();
-                firstCell.Value = (string)Program.arrayListACL[i];
+                firstCell.Value = Program.arrayListACL[i];
                 dataRow.Cells.Add(firstCell);
 
                 dataGridViewACLPlaceHolderList.Rows.Add(dataRow);
@@ -311,7 +304,6 @@ namespace CIMConfigurationTool {
         private void treeviewCollectionHirachies_BeforeCheck(object sender, System.Windows.Forms.TreeViewCancelEventArgs e) {
             TreeNode hNode = e.Node;
             int iSelectedNodeLevel = hNode.Level;
-            int nodeCount = treeviewCollectionHirachies.Nodes.Count;
 
             if (iSelectedNodeLevel == 0) {
                 e.Cancel = true; //can't change check status
@@ -321,7 +313,6 @@ namespace CIMConfigurationTool {
         private void treeviewCollectionHirachies_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e) {
             TreeNode hNode = e.Node;
             int iSelectedNodeLevel = hNode.Level;
-            int iNodeCount = treeviewCollectionHirachies.Nodes.Count;
 
             if (iSelectedNodeLevel == 0) {
                 SetRelatedUIControlState(bCSVFileOpened, bSchemaFileOpened, bUserGroupFileOpened);
@@ -414,7 +405,7 @@ namespace CIMConfigurationTool {
 
                 DataGridViewRow dataRow = new DataGridViewRow();
                 DataGridViewCell firstCell = new DataGridViewTextBoxCell();
-                firstCell.Value = (string)strNewACLHolderName;
+                firstCell.Value = strNewACLHolderName;
                 dataRow.Cells.Add(firstCell);
 
                 dataGridViewACLPlaceHolderList.Rows.Add(dataRow);
@@ -479,40 +470,31 @@ namespace CIMConfigurationTool {
                     // The struct is copied out of the ArrayList, but its List fields still refer
                     // to the stored lists, so writing through the copy updates the stored
                     // placeholder.
-                    Program.EachACLPlaceHolderStructure arrayListACLPlaceHolderSearchable = (Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[iSelectedIndex];
-                    arrayListACLPlaceHolderSearchable.arrayListACLElementSearchable[e.RowIndex] = valueDSpermission;
+                    ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[iSelectedIndex]).arrayListACLElementSearchable[e.RowIndex] = valueDSpermission;
                     break;
                 case 2:
-                    Program.EachACLPlaceHolderStructure arrayListACLPlaceHolderRead = (Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[iSelectedIndex];
-                    arrayListACLPlaceHolderRead.arrayListACLElementRead[e.RowIndex] = valueDSpermission;
+                    ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[iSelectedIndex]).arrayListACLElementRead[e.RowIndex] = valueDSpermission;
                     break;
                 case 3:
-                    Program.EachACLPlaceHolderStructure arrayListACLPlaceHolderWrite = (Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[iSelectedIndex];
-                    arrayListACLPlaceHolderWrite.arrayListACLElementWrite[e.RowIndex] = valueDSpermission;
+                    ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[iSelectedIndex]).arrayListACLElementWrite[e.RowIndex] = valueDSpermission;
                     break;
                 case 4:
-                    Program.EachACLPlaceHolderStructure arrayListACLPlaceHolderReadProperties = (Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[iSelectedIndex];
-                    arrayListACLPlaceHolderReadProperties.arrayListACLElementReadProperties[e.RowIndex] = valueDSpermission;
+                    ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[iSelectedIndex]).arrayListACLElementReadProperties[e.RowIndex] = valueDSpermission;
                     break;
                 case 5:
-                    Program.EachACLPlaceHolderStructure arrayListACLPlaceHolderReadContent = (Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[iSelectedIndex];
-                    arrayListACLPlaceHolderReadContent.arrayListACLElementReadContent[e.RowIndex] = valueDSpermission;
+                    ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[iSelectedIndex]).arrayListACLElementReadContent[e.RowIndex] = valueDSpermission;
                     break;
                 case 6:
-                    Program.EachACLPlaceHolderStructure arrayListACLPlaceHolderReadHistory = (Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[iSelectedIndex];
-                    arrayListACLPlaceHolderReadHistory.arrayListACLElementReadHistory[e.RowIndex] = valueDSpermission;
+                    ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[iSelectedIndex]).arrayListACLElementReadHistory[e.RowIndex] = valueDSpermission;
                     break;
                 case 7:
-                    Program.EachACLPlaceHolderStructure arrayListACLPlaceHolderWriteProperties = (Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[iSelectedIndex];
-                    arrayListACLPlaceHolderWriteProperties.arrayListACLElementWriteProperties[e.RowIndex] = valueDSpermission;
+                    ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[iSelectedIndex]).arrayListACLElementWriteProperties[e.RowIndex] = valueDSpermission;
                     break;
                 case 8:
-                    Program.EachACLPlaceHolderStructure arrayListACLPlaceHolderWriteContent = (Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[iSelectedIndex];
-                    arrayListACLPlaceHolderWriteContent.arrayListACLElementWriteContent[e.RowIndex] = valueDSpermission;
+                    ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[iSelectedIndex]).arrayListACLElementWriteContent[e.RowIndex] = valueDSpermission;
                     break;
                 case 9:
-                    Program.EachACLPlaceHolderStructure arrayListACLPlaceHolderManage = (Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[iSelectedIndex];
-                    arrayListACLPlaceHolderManage.arrayListACLElementManage[e.RowIndex] = valueDSpermission;
+                    ((Program.EachACLPlaceHolderStructure)Program.arrayListACLPlaceHolder[iSelectedIndex]).arrayListACLElementManage[e.RowIndex] = valueDSpermission;
                     break;
             }
             // This forces the grid to repaint after the permission change.

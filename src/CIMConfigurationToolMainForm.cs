@@ -34,7 +34,7 @@ namespace CIMConfigurationTool
         string strStar, strSpace;	//	about mapping to *, space;
         string strTrueValueString;	//	true to DSX
 
-        readonly string strCDT, strEDT, strCCH, strECH;
+        readonly string strAddDocumentTitleField, strEditDocumentTitleField, strAddCollectionLevel, strEditCollectionLevel;
         int iSelectedDSClassNameCombo;	//	0: DSDocument 1: DSClone 2: AddNewCombo 
         Font listViewFont;
         ArrayList arrayListDSDocumentAndCloneClassProperties;	//	arrayList store all of DSDocument & DSClonedDocument's existing properties.
@@ -401,10 +401,10 @@ namespace CIMConfigurationTool
             strUnderScore = "_";
             strToolName = this.ProductName;
             strUserNameInReg = System.Environment.UserName;
-            strCDT = "Add Document Title Field";
-            strEDT = "Edit Document Title Field";
-            strCCH = "Add Collection Level";
-            strECH = "Edit Collection Level";
+            strAddDocumentTitleField = "Add Document Title Field";
+            strEditDocumentTitleField = "Edit Document Title Field";
+            strAddCollectionLevel = "Add Collection Level";
+            strEditCollectionLevel = "Edit Collection Level";
 
             // A schema_prop type attribute holds the server's type code; the name at the same
             // index is the type shown in the grids.
