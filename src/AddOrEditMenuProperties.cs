@@ -78,8 +78,7 @@ namespace CIMConfigurationTool
             {
                 if (i != iTheOnlyTabPage)
                 {
-                    TabPage tp = tabControlEditCustomProperties.TabPages[i];
-                    tp.Enabled = false;
+                    tabControlEditCustomProperties.TabPages[i].Enabled = false;
                 }
             }
            
@@ -166,17 +165,14 @@ namespace CIMConfigurationTool
 
             if (dataGridViewMenuItems.Columns[e.ColumnIndex].Name.Equals("columnMenuItemsCombo"))
             {
-                DataGridViewComboBoxColumn dataGridViewComboBoxColumn = 
-                    (DataGridViewComboBoxColumn)dataGridViewMenuItems.Columns["columnMenuItemsCombo"];
                 string strComboBoxValue = "";
                 try
                 {
                     if (dataGridViewMenuItems.Rows[e.RowIndex].Cells["columnMenuItemsCombo"].Value != null)
                         strComboBoxValue = dataGridViewMenuItems.Rows[e.RowIndex].Cells["columnMenuItemsCombo"].Value.ToString();
                 }
-                catch (NullReferenceException ex)
+                catch (NullReferenceException)
                 {
-                    string strErrorMessage = ex.Message;
                 }
 
                 // OK adds the new name in three places: the grid's combo items,
@@ -216,7 +212,7 @@ namespace CIMConfigurationTool
                         dataGridViewMenuItems.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = str;
                         dataGridViewMenuItems.UpdateCellValue(e.ColumnIndex, e.RowIndex);
                         // The combo column takes up the new name as one of its items.
-                        dataGridViewComboBoxColumn.Items.Add(str);
+                        columnMenuItemsCombo.Items.Add(str);
                         // Focus moves to the read-only name box so the pointer leaving the cell
                         // does not reopen the dialog right away.
                         this.textBoxDSPropertyName.Focus();
